@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using Zenratec.Jalbedor.Array;
+using Zenratec.Jalbedor.Cim;
+using Zenratec.Jalbedor.Glue.Common;
+using log4net;
+
+namespace Zenratec.Jalbedor.IscsiTargetPorts
+{
+    /// <summary>
+    /// Publishes one portal group link per storage system. No backend query is needed because the
+    /// group is keyed only by serial number.
+    /// </summary>
+    public class HostedCollectionProvider : CimProvider
+    {
+        private static readonly ILog LOG = LogManager.GetLogger(typeof(HostedCollectionProvider));
+
+        public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
+        {
+            List<CimInstance> o = new List<CimInstance>();
+
+            foreach (NasInfo nas in NasUtil.GetNasInfoList())
+            {
+                StorageSystem storageSystem = new StorageSystem(nas);
+                iSCSIPortalGroup portalGroup = new iSCSIPortalGroup(nas);
+
+                o.Add(new HostedCollection(storageSystem, portalGroup).GetInstance());
+            }
+
+            return o;
+        }
+
+        /// <summary>
+        /// Traversal only logs a warning and always returns an empty list.
+        /// </summary>
+        public override IList<CimInstance> Associators(CimObjectPath instancePath, string associationClass, string resultClass, string role, string resultRole)
+        {
+            List<CimInstance> o = new List<CimInstance>();
+
+            if (StorageSystem.Is(instancePath))
+            {
+                // A result class that cannot hold the opposite end returns empty with no warning.
+                if (!CimSchemaUtil.IsAssignable(resultClass, typeof(iSCSIPortalGroup)))
+                {
+                    return o;
+                }
+                LOG.Warn("'StorageSystem' to 'iSCSIPortalGroup' is not implemented.");
+            }
+
+            if (iSCSIPortalGroup.Is(instancePath))
+            {
+                if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageSystem)))
+                {
+                    return o;
+                }
+                LOG.Warn("'iSCSIPortalGroup' to 'StorageSystem' is not implemented.");
+            }
+
+            return o;
+        }
+    }
+}

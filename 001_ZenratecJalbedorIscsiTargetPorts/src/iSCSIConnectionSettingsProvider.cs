@@ -1,0 +1,24 @@
+using Zenratec.Jalbedor.Cim;
+using System.Collections.Generic;
+using Zenratec.Jalbedor.Array;
+
+namespace Zenratec.Jalbedor.IscsiTargetPorts
+{
+    /// <summary>
+    /// Emits one settings instance per storage system.
+    /// </summary>
+    public class iSCSIConnectionSettingsProvider : CimProvider
+    {
+        public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
+        {
+            List<CimInstance> o = new List<CimInstance>();
+
+            foreach (NasInfo nas in NasUtil.GetNasInfoList())
+            {
+                o.Add(new iSCSIConnectionSettings(nas).GetInstance());
+            }
+
+            return o;
+        }
+    }
+}

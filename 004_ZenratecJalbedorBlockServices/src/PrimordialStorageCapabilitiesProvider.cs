@@ -1,0 +1,46 @@
+using Zenratec.Jalbedor.Cim;
+using System;
+using System.Collections.Generic;
+
+namespace Zenratec.Jalbedor.BlockServices
+{
+    /// <summary>
+    /// Serves capabilities for the Free and Data pool types only; Spare and Cache pools get no
+    /// capabilities instance here.
+    /// </summary>
+    public class PrimordialStorageCapabilitiesProvider : CimProvider
+    {
+        public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
+        {
+            var list = new List<CimInstance>();
+            foreach (var nas in NasUtil.GetNasInfoList())
+            {
+                list.Add(new PrimordialStorageCapabilities(PrimordialStoragePool.Type.Free, nas).GetInstance());
+                list.Add(new PrimordialStorageCapabilities(PrimordialStoragePool.Type.Data, nas).GetInstance());
+            }
+
+            return list;
+        }
+
+        /// <summary>
+        /// Only CreateSetting is handled; any other method name returns NotSupported without
+        /// parsing the path.
+        /// </summary>
+        public override int InvokeMethod(CimObjectPath objectPath, string method, IDictionary<string, CimData> input, IDictionary<string, CimData> output)
+        {
+            if (!method.Equals("CreateSetting"))
+            {
+                return (int)ReturnValue.NotSupported;
+            }
+
+            NasInfo nas;
+            PrimordialStoragePool.Type type;
+            PrimordialStorageCapabilities.ParseInstanceID(in objectPath, out string nasSerial, out type);
+            // The parsed type is not used; every capabilities instance yields the same per-NAS
+            // default setting.
+            nas = NasUtil.GetNasInfo(nasSerial);
+            output["NewSetting"] = (CimData)new PrimordialStorageSetting(nas).GetObjectPath();            
+            return (int)ReturnValue.Completed;
+        }
+    }
+}

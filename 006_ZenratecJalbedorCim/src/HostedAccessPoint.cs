@@ -1,0 +1,31 @@
+namespace Zenratec.Jalbedor.Cim
+{
+    public class HostedAccessPoint : HostedDependency
+    {
+        #region Properties
+        public System Antecedent { get; set; }
+        public ServiceAccessPoint Dependent { get; set; }
+        #endregion
+
+
+
+        #region Methods
+        /// <summary>
+        /// The system and the access point are both required keys.
+        /// </summary>
+        public override CimObjectPath GetObjectPath()
+        {
+            CimObjectPath path = base.GetObjectPath();
+            path[nameof(Antecedent)] = Antecedent.GetObjectPath();
+            path[nameof(Dependent)] = Dependent.GetObjectPath();
+
+            return path;
+        }
+        #endregion
+
+        #region Constructor
+        public HostedAccessPoint()
+        { }
+        #endregion
+    }
+}

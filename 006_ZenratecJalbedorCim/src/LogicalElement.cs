@@ -1,0 +1,11 @@
+using Zenratec.Jalbedor.Cim;
+
+namespace Zenratec.Jalbedor.Cim
+{
+    /// <summary>
+    /// Marker class; it adds nothing to ManagedSystemElement.
+    /// </summary>
+    public class LogicalElement: ManagedSystemElement
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using Zenratec.Jalbedor.Cim;
+
+namespace Zenratec.Jalbedor.Cim
+{
+    /// <summary>
+    /// Root of the hierarchy shown here. InstanceID goes into the instance; NetworkPipe and
+    /// Privilege also put it into the path.
+    /// </summary>
+    public class ManagedElement: CimClassBase
+    {
+        #region Properties
+        public string Caption { set; get; }
+        public string Description { set; get; }
+        public string ElementName { set; get; }
+        public string InstanceID { set; get; }
+        #endregion
+
+
+        #region Methods
+        public override CimInstance GetInstance()
+        {
+            CimInstance ci = base.GetInstance();
+            ci["Caption"] = this.Caption;
+            ci["Description"] = this.Description;
+            ci["ElementName"] = this.ElementName;
+            ci["InstanceID"] = this.InstanceID;
+            return ci;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+using Zenratec.Jalbedor.Cim;
+
+namespace Zenratec.Jalbedor.Cim
+{
+    /// <summary>
+    /// Declares no members and uses the LogicalDevice keys.
+    /// </summary>
+    public class MediaAccessDevice: LogicalDevice
+    {
+    }
+}

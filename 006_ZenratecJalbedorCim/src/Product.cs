@@ -1,0 +1,35 @@
+using System;
+using Zenratec.Jalbedor.Cim;
+
+namespace Zenratec.Jalbedor.Cim
+{
+    /// <summary>
+    /// The four properties are written only into the path and together make up the product key.
+    /// </summary>
+    public class Product: ManagedElement
+    {
+        #region Properties
+        public string IdentifyingNumber { set; get; }
+        /// <summary>
+        /// Hides the Name inherited through ManagedElement's chain only when that chain declares
+        /// one; this Name is written only into the path.
+        /// </summary>
+        public string Name { set; get; }
+        public string Vendor { set; get; }
+        public string Version { set; get; }
+        #endregion
+
+
+        #region Methods
+        public override CimObjectPath GetObjectPath()
+        {
+            CimObjectPath op = base.GetObjectPath();
+            op["IdentifyingNumber"] = this.IdentifyingNumber;
+            op["Name"] = this.Name;
+            op["Vendor"] = this.Vendor;
+            op["Version"] = this.Version;
+            return op;
+        }
+        #endregion
+    }
+}

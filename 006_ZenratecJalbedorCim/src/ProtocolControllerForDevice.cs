@@ -1,0 +1,11 @@
+using Zenratec.Jalbedor.Cim;
+
+namespace Zenratec.Jalbedor.Cim
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class ProtocolControllerForDevice: AbstractProtocolControllerForDevice
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+
+namespace Zenratec.Jalbedor.Cim {
+    
+    /// <summary>
+    /// Settings are keyed by InstanceID alone, so it must be unique across settings.
+    /// </summary>
+    public class SettingData : ManagedElement {
+
+        public override CimObjectPath GetObjectPath() {
+            var ret = base.GetObjectPath();
+
+            ret["InstanceID"] = (CimData)this.InstanceID;
+
+            return ret;
+        }
+    }
+}

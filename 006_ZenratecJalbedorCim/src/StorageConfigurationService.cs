@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace Zenratec.Jalbedor.Cim {
+    
+    /// <summary>
+    /// Adds nothing to Service; only the class name differs.
+    /// </summary>
+    public class StorageConfigurationService : Service {
+    }
+}

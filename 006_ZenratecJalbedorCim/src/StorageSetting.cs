@@ -1,0 +1,52 @@
+using Newtonsoft.Json;
+
+namespace Zenratec.Jalbedor.Cim {
+    
+    /// <summary>
+    /// Requested redundancy for an element: goal with min and max for data and package redundancy.
+    /// </summary>
+    public class StorageSetting : SettingData {
+
+        /// <summary>
+        /// Goal is expected to lie between Min and Max, matching the linked StorageCapabilities
+        /// range; nothing here checks it.
+        /// </summary>
+        public ushort? DataRedundancyGoal { get; set; }
+
+        public ushort? DataRedundancyMax { get; set; }
+
+        public ushort? DataRedundancyMin { get; set; }
+
+        public bool? NoSinglePointOfFailure { get; set; }
+
+        public ushort? PackageRedundancyGoal { get; set; }
+
+        public ushort? PackageRedundancyMax { get; set; }
+
+        public ushort? PackageRedundancyMin { get; set; }
+
+        /// <summary>
+        /// Set to the code below to request a thin pool type; null leaves it unrequested.
+        /// </summary>
+        public ushort? ThinProvisionedPoolType { get; set; }
+
+        public override CimInstance GetInstance() {
+            var ret = base.GetInstance();
+
+            ret["DataRedundancyGoal"] = (CimData)this.DataRedundancyGoal;
+            ret["DataRedundancyMax"] = (CimData)this.DataRedundancyMax;
+            ret["DataRedundancyMin"] = (CimData)this.DataRedundancyMin;
+            ret["NoSinglePointOfFailure"] = (CimData)this.NoSinglePointOfFailure;
+            ret["PackageRedundancyGoal"] = (CimData)this.PackageRedundancyGoal;
+            ret["PackageRedundancyMax"] = (CimData)this.PackageRedundancyMax;
+            ret["PackageRedundancyMin"] = (CimData)this.PackageRedundancyMin;
+            ret["ThinProvisionedPoolType"] = (CimData)this.ThinProvisionedPoolType;
+
+            return ret;
+        }
+
+        public static class ThinProvisionedPoolTypeValue {
+            public const ushort ThinlyProvisionedAllocatedStoragePool = 7;
+        }
+    }
+}

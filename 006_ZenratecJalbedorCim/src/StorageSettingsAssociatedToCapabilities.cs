@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+
+namespace Zenratec.Jalbedor.Cim {
+    /// <summary>
+    /// Links a StorageSetting to the StorageCapabilities it satisfies; both ends must be set before
+    /// building the key.
+    /// </summary>
+    public class StorageSettingsAssociatedToCapabilities : SettingAssociatedToCapabilities {
+
+        public StorageCapabilities Antecedent { get; set; }
+
+        public StorageSetting Dependent { get; set; }
+
+        public override CimObjectPath GetObjectPath() {
+            var ret = base.GetObjectPath();
+
+            ret["Antecedent"] = (CimData)this.Antecedent.GetObjectPath();
+            ret["Dependent"] = (CimData)this.Dependent.GetObjectPath();            
+
+            return ret;
+        }
+    }
+}

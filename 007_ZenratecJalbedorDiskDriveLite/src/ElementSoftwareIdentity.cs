@@ -1,0 +1,16 @@
+namespace Zenratec.Jalbedor.DiskDriveLite
+{
+    /// <summary>
+    /// Links a disk's firmware identity to its disk drive.
+    /// </summary>
+    public class ElementSoftwareIdentity: Zenratec.Jalbedor.Cim.ElementSoftwareIdentity
+    {
+        public ElementSoftwareIdentity(SoftwareIdentity antecedent, DiskDrive dependent)
+        {
+            this.ClassName = "ZENRATEC_ElementSoftwareIdentity";
+
+            this.Antecedent = (Zenratec.Jalbedor.Cim.SoftwareIdentity)antecedent;
+            this.Dependent = (Zenratec.Jalbedor.Cim.ManagedElement)dependent;
+        }
+    }
+}

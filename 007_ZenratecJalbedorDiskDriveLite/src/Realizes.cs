@@ -1,0 +1,16 @@
+namespace Zenratec.Jalbedor.DiskDriveLite
+{
+    /// <summary>
+    /// Links a disk's physical package to the disk drive it realizes.
+    /// </summary>
+    public class Realizes: Zenratec.Jalbedor.Cim.Realizes
+    {
+        public Realizes(PhysicalPackage antecedent, DiskDrive dependent)
+        {
+            this.ClassName = "ZENRATEC_Realizes";
+
+            this.Antecedent = (Zenratec.Jalbedor.Cim.PhysicalElement)antecedent;
+            this.Dependent = (Zenratec.Jalbedor.Cim.LogicalDevice)dependent;
+        }
+    }
+}

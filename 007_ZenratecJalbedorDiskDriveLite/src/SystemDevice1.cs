@@ -1,0 +1,16 @@
+namespace Zenratec.Jalbedor.DiskDriveLite
+{
+    /// <summary>
+    /// Links the device's storage system to one of its disk drives.
+    /// </summary>
+    public class SystemDevice1: Zenratec.Jalbedor.Cim.SystemDevice
+    {
+        public SystemDevice1(Array.StorageSystem groupComponent, DiskDrive partComponent)
+        {
+            this.ClassName = "ZENRATEC_SystemDevice";
+
+            this.GroupComponent = (Zenratec.Jalbedor.Cim.System)groupComponent;
+            this.PartComponent = (Zenratec.Jalbedor.Cim.LogicalDevice)partComponent;
+        }
+    }
+}

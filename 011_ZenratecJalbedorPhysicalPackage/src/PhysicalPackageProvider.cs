@@ -1,0 +1,19 @@
+namespace Zenratec.Jalbedor.PhysicalPackage {
+    using System.Collections.Generic;
+    using Zenratec.Jalbedor.Cim;
+
+    public class PhysicalPackageProvider : CimProvider {
+        public override IList<CimInstance> EnumInstances(CimObjectPath classPath) {
+            var cimInstances = new List<CimInstance>();
+
+            // Returns one package per device; with no devices the list is empty.
+            foreach (var nas in NasUtil.GetNasInfoList()) {
+                var instance = new PhysicalPackage(nas).GetInstance();
+                
+                cimInstances.Add(instance);
+            }
+
+            return cimInstances;
+        }
+    }
+}

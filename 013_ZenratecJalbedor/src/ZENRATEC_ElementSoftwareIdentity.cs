@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace Zenratec.Jalbedor
+{
+    /// <summary>
+    /// Only enumeration is routed, through the disk drive provider; other operations use the base
+    /// class behaviour.
+    /// </summary>
+    public class ZENRATEC_ElementSoftwareIdentity : SmisProviderImpl
+    {
+        private List<CimProvider> providers = new List<CimProvider>
+        {
+            new Zenratec.Jalbedor.DiskDriveLite.ElementSoftwareIdentityProvider(),
+        };
+
+        internal override ICollection<CimProvider> GetProvidersForEnumInstances(CimObjectPath objectPath)
+        {
+            // Returns the same shared list on each call; callers must not modify it.
+            return this.providers;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+namespace Zenratec.Jalbedor
+{
+    /// <summary>
+    /// Both iSCSI network pipe providers serve enumeration only; other operations use the base
+    /// class behaviour.
+    /// </summary>
+    public class ZENRATEC_EndpointOfNetworkPipe : SmisProviderImpl
+    {
+        private List<CimProvider> providers = new List<CimProvider>
+        {
+            new Zenratec.Jalbedor.IscsiTargetPorts.EndpointOfNetworkPipeProvider1(), 
+            new Zenratec.Jalbedor.IscsiTargetPorts.EndpointOfNetworkPipeProvider2(), 
+        };
+
+        internal override ICollection<CimProvider> GetProvidersForEnumInstances(CimObjectPath objectPath)
+        {
+            // Returns the same shared list on each call; callers must not modify it.
+            return this.providers;
+        }
+    }
+}
