@@ -1,6 +1,4 @@
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.JalbedorUtility;
-using Zenratec.Jalbedor.JalbedorUtility.Commands;
 using System.Collections.Generic;
 
 namespace Zenratec.Jalbedor.Array

@@ -1,7 +1,5 @@
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.JalbedorUtility;
-using Zenratec.Jalbedor.JalbedorUtility.Persistence;
 using log4net;
 using System.Collections.Generic;
 
@@ -69,7 +67,7 @@ namespace Zenratec.Jalbedor.Software
                 string nasId = null;
                 // ParseName fills nasId from the object path, so nasId stays null until this call
                 // and the NAS lookup depends on it.
-                StorageSystem.ParseName(ref instancePath, ref nasId);
+                StorageSystem.ParseName(in instancePath, out nasId);
                 var nas = NasUtil.GetNasInfo(nasId);
                 var installedSofware = new Software.SoftwareIdentity(nas);
                 instances.Add(installedSofware.GetInstance());

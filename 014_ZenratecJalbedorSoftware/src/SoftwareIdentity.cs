@@ -1,7 +1,5 @@
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.JalbedorUtility;
-using Zenratec.Jalbedor.JalbedorUtility.Persistence;
 using log4net;
 using System;
 using System.Collections.Generic;

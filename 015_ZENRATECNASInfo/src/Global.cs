@@ -1,6 +1,3 @@
-using ZENRATEC.ResLib;
-using ZENRATEC.LibCgi;
-using System.Windows.Forms;
 using System.Threading;
 using System.ServiceProcess;
 
