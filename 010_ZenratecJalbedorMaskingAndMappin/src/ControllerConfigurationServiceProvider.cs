@@ -4,6 +4,15 @@ namespace Zenratec.Jalbedor.MaskingAndMapping
 {
   public class ControllerConfigurationServiceProvider : CimProvider
   {
+    public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
+    {
+      var list = new List<CimInstance>();
+      foreach (var nas in NasUtil.GetNasInfoList()) {
+        list.Add(new ControllerConfigurationService(nas).GetInstance());
+      }
+      return list;
+    }
+
     /// <summary>
     /// Dispatches ExposePaths and HidePaths for the NAS named by the service path. The NAS lookup
     /// runs before the method name is checked.

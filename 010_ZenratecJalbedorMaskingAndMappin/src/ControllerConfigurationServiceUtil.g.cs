@@ -35,7 +35,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping
                 }
             }
             throw new ProviderException(string.Format("No such LUN({0}).", lunNaa),
-                    ProviderException.CIM_ERR_NOT_FOUND);
+                    CimStatus.NotFound);
         }
 
     }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Zenratec.Jalbedor.Array;
-using Zenratec.Jalbedor.Cim.Schema.Interop.CIMV2;
 using log4net;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping

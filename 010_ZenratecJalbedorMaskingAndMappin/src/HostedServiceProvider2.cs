@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using log4net;
 using Zenratec.Jalbedor.Array;
-using Zenratec.Jalbedor.Cim.Schema.Interop.CIMV2;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping
 {

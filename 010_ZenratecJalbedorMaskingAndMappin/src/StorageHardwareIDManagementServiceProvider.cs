@@ -48,7 +48,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping
       }
       // Only the object path is returned to the caller.
       output["HardwareID"] = hardwareID.GetObjectPath();
-      return ExtendedStatusCode.OK;
+      return 0;
     }
   }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Zenratec.Jalbedor.Cim;
-using CIM.Schema;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping.FC
 {

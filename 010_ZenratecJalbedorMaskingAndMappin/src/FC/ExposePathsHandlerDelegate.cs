@@ -22,6 +22,16 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
             lorvito = LorvitoClients.Get(nas);
         }
 
+        /// <summary>
+        /// ExposePathsHandler sends every new view to iSCSI, so FC does not offer creation.
+        /// </summary>
+        public override int CreateSpc(
+            IDictionary<string, CimData> input,
+            IDictionary<string, CimData> output)
+        {
+            throw new ProviderNotImplementedException(nameof(ExposePathsHandlerDelegate), "CreateSpc");
+        }
+
         public override int ModifySpc(
             IDictionary<string, CimData> input, 
             IDictionary<string, CimData> output)
@@ -57,7 +67,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
                         lorvito.AddInitiatorToFcLun(lun.Index, initiatorWwpn);
                         lorvito.EnableFcLun(lun.Index, fcGroupIndex);
                         output["ProtocolControllers"] = protocCtrlrs;
-                        return (int)OperationResult.COMPLETED;
+                        return 0;
                     }
                 }
             }
@@ -70,7 +80,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
             lorvito.EnableFcLun(lun.Index, groupIndex);
             output["ProtocolControllers"] = protocCtrlrs;
 
-            return (int)OperationResult.COMPLETED;
+            return 0;
         }
 
         private uint CreateFcGroup(string lunIndex)

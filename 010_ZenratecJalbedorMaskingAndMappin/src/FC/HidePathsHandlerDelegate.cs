@@ -59,7 +59,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
             }
 
             output["ProtocolControllers"] = protocCtrlrs;
-            return (int)OperationResult.COMPLETED;
+            return 0;
         }
 
         private FcGroup FindGroupIndex(uint targetIndex)

@@ -1,5 +1,4 @@
 using Zenratec.Jalbedor.BlockServices;
-using Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping.FC
 {

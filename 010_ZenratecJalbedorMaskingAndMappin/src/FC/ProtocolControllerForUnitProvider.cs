@@ -2,7 +2,6 @@ using Zenratec.Lorvito;
 using Zenratec.Lorvito.Plugin.fc.Proto;
 using Zenratec.Lorvito.Plugin.Storage.Proto;
 using Zenratec.Jalbedor.BlockServices;
-using Zenratec.Jalbedor.Cim;
 using System.Collections.Generic;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping.FC

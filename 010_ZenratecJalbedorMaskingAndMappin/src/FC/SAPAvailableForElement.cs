@@ -1,4 +1,3 @@
-using Zenratec.Jalbedor.Cim;
 using Zenratec.Jalbedor.FCTargetPorts;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping.FC

@@ -1,6 +1,5 @@
 using Zenratec.Lorvito;
 using Zenratec.Lorvito.Plugin.fc.Proto;
-using Zenratec.Jalbedor.Cim;
 using Zenratec.Jalbedor.FCTargetPorts;
 using System.Collections.Generic;
 

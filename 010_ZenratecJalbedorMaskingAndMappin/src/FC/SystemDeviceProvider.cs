@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using log4net;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.CimProviderApi;
-using Zenratec.Jalbedor.IscsiTarget;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping.FC
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Zenratec.Jalbedor.Cim.Schema.Interop.CIMV2;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Zenratec.Lorvito.Plugin.Iscsi.Proto;
-using Zenratec.Jalbedor.Cim.Schema.Interop.CIMV2;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 {

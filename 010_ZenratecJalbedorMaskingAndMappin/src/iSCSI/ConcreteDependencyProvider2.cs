@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CIM.Schema;
 using Zenratec.Jalbedor.MaskingAndMapping;
 using Zenratec.Jalbedor.MaskingAndMapping.iSCSI;
 using log4net;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using log4net;
-using CIM.Schema;
 using Zenratec.Jalbedor.MaskingAndMapping;
 using Zenratec.Jalbedor.MaskingAndMapping.iSCSI;
 

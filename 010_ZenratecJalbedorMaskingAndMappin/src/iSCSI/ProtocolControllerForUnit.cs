@@ -1,5 +1,4 @@
 using Zenratec.Jalbedor.BlockServices;
-using Zenratec.Jalbedor.Cim;
 using Zenratec.Jalbedor.MaskingAndMapping;
 using Zenratec.Jalbedor.MaskingAndMapping.iSCSI;
 using log4net;

@@ -1,4 +1,3 @@
-using Zenratec.Jalbedor.Cim;
 using Zenratec.Jalbedor.IscsiTargetPorts;
 using Zenratec.Jalbedor.MaskingAndMapping;
 using Zenratec.Jalbedor.MaskingAndMapping.iSCSI;

@@ -46,7 +46,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 			System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match( deviceId, @"(.+)\|(.+)" );
 
 			if (!m.Success)
-				throw new CIM.Schema.ProviderException( "Malformed DeviceID: " + deviceId );
+				throw new ProviderException( "Malformed DeviceID: " + deviceId );
 
 			targetIqn = m.Groups[1].Value;
 			initiatorIqn = m.Groups[2].Value;
@@ -59,7 +59,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 			var m = System.Text.RegularExpressions.Regex.Match( systemName, @"ZENRATEC:(.+)" );
 
 			if (!m.Success)
-				throw new CIM.Schema.ProviderException( "Malformed SystemName: " + systemName );
+				throw new ProviderException( "Malformed SystemName: " + systemName );
 
 			serialNumber = m.Groups[1].Value;
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
 using Zenratec.Jalbedor.Cim;
-using CIM.Schema;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 {
