@@ -14,7 +14,7 @@ namespace Zenratec.Lorvito.Plugin.Proto {
     ///<summary>
     /// [0x00000000] No error.
     ///</summary>
-    [pbr::OriginalName("SUCCESS")] Success = 0,
+    [pbr::OriginalName("OK")] Ok = 0,
     /// <summary>
     /// Common errors
     /// </summary>
