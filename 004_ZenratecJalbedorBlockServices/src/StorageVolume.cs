@@ -85,8 +85,8 @@ namespace Zenratec.Jalbedor.BlockServices {
 		}
 
 		private ushort GetOperationalStatus(LunInfo lun) {
-			// A deactivated LUN is reported as stopped (7); every other status maps to OK.
-			if (lun.Status == LunStatus.Types.Value.Deactive) {
+			// A LUN in error is reported as Non-Recoverable Error (7); every other status maps to OK.
+			if (lun.Status == LunStatus.Types.Value.Error) {
 				return 7;
 			}
 

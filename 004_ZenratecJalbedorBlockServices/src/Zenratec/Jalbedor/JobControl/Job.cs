@@ -34,10 +34,10 @@ namespace Zenratec.Jalbedor.JobControl
                         OperationalStatus = new List<ushort>() { 2, 17 };
                         StatusDescriptions = new List<string>() { "OK", "Completed" };
                         break;
-                    case LunStatus.Types.Value.Creating:
+                    case LunStatus.Types.Value.Processing:
                         JobState = 4;
                         // CreationProgress is scaled by 100, so 0.42 gives 42. A full 1.0 is shown
-                        // as 0, so a LUN still marked Creating never reports 100 before it reaches
+                        // as 0, so a LUN still marked Processing never reports 100 before it reaches
                         // Ready.
                         PercentComplete = ((100 * lunInfo.CreationProgress) == 100) ? (ushort)0 : (ushort)(100 * lunInfo.CreationProgress);
                         OperationalStatus = new List<ushort>() { 2, 11 };

@@ -31,7 +31,7 @@ namespace Zenratec.Jalbedor.JobControl
                         OperationalStatus = new List<ushort>() { 2, 17 };
                         StatusDescriptions = new List<string>() { "OK", "Completed" };
                         break;
-                    case LunStatus.Types.Value.Creating:
+                    case LunStatus.Types.Value.Processing:
                         JobState = 4;
                         // Unlike the create job, a progress of 1.0 is reported as 100 here, not 0.
                         // A value above about 655 would wrap when cast to ushort.
