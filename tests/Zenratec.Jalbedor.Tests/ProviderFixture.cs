@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
+using System.Threading;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -8,9 +11,10 @@ namespace Zenratec.Jalbedor.Tests
 {
     /// <summary>
     /// Sets the provider's settings the way a user does: ProgramData in the registry, holding the
-    /// sample NasInfoList.xml, and debug logging on.
+    /// sample NasInfoList.xml, and debug logging on. Starts the stand-in Lorvito server on the port
+    /// LorvitoClient dials before any test runs and ends it after the last.
     /// </summary>
-    public class ProviderFixture
+    public class ProviderFixture : IDisposable
     {
         public static readonly string ProgramData = Path.Combine(Path.GetTempPath(), "jalbedor-tests");
         public const string Key = @"HKEY_LOCAL_MACHINE\SOFTWARE\ZENRATEC\JALBEDOR";
@@ -22,6 +26,58 @@ namespace Zenratec.Jalbedor.Tests
                 Path.Combine(ProgramData, "NasInfoList.xml"), true);
             Registry.SetValue(Key, "ProgramData", ProgramData);
             Registry.SetValue(Key, "Debug", 1, RegistryValueKind.DWord);
+
+            var start = new ProcessStartInfo("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LorvitoServer.exe")}\" --port={LorvitoPort}")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            server = Process.Start(start);
+            server.OutputDataReceived += (s, e) => { };
+            server.ErrorDataReceived += (s, e) => { };
+            server.BeginOutputReadLine();
+            server.BeginErrorReadLine();
+            if (!WaitFor(() => PortAnswers(LorvitoPort), 30))
+                throw new InvalidOperationException("The stand-in Lorvito server does not answer on port " + LorvitoPort);
+        }
+
+        public const int LorvitoPort = 11171;
+        private readonly Process server;
+
+        public void Dispose()
+        {
+            if (!server.HasExited)
+                server.Kill();
+            server.WaitForExit();
+        }
+
+        public static bool PortAnswers(int port)
+        {
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    client.Connect("localhost", port);
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Polls the condition every 200 ms for up to the given seconds.</summary>
+        public static bool WaitFor(Func<bool> condition, int seconds)
+        {
+            for (var deadline = DateTime.Now.AddSeconds(seconds); DateTime.Now < deadline; Thread.Sleep(200))
+            {
+                if (condition())
+                    return true;
+            }
+            return condition();
         }
 
         public static string ClassPath(string className) =>
