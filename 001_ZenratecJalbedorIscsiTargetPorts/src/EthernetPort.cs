@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Zenratec.Lorvito.Plugin.Network.Proto;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Glue.Common;
 
 namespace Zenratec.Jalbedor.IscsiTargetPorts
 {
@@ -29,7 +28,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             this.SystemName = storageSystem.Name;
             this.ElementName = this.DeviceID;
             this.NetworkAddresses = new List<string> { networkAddress };
-            this.OperationalStatus = new List<ushort> { OperationalStatus_OK };
+            this.OperationalStatus = new List<ushort> { OperationalStatusValue.OK };
             this.PermanentAddress = networkAddress;
         }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Zenratec.Lorvito.Plugin.Network.Proto;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Glue.Common;
 using log4net;
 
 namespace Zenratec.Jalbedor.IscsiTargetPorts

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Glue.Common;
 using log4net;
 
 namespace Zenratec.Jalbedor.IscsiTargetPorts

@@ -2,7 +2,6 @@ using System;
 using Zenratec.Lorvito.Plugin.Network.Proto;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Glue.Common;
 
 namespace Zenratec.Jalbedor.IscsiTargetPorts
 {
@@ -23,7 +22,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             this.SystemName = storageSystem.Name;
             this.IPv4Address = networkInterface.Ipv4Info.Address;
             this.NameFormat = "IP:<Interface>:<IPv4 Address>";
-            this.ProtocolIFType =  ProtocolIFType_IPv4;
+            this.ProtocolIFType =  ProtocolIFTypeValue.IPv4;
             this.SubnetMask = networkInterface.Ipv4Info.Mask;
         }
 

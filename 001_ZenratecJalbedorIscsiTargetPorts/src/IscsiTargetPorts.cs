@@ -4,7 +4,6 @@ using Zenratec.Lorvito.Plugin.Iscsi.Proto;
 using Zenratec.Lorvito.Plugin.Network.Proto;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.CimProviderApi;
 using System;
 using System.Collections.Generic;
 
@@ -39,7 +38,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 // A device with no targets still gets its client and iSCSI info fetched but adds
@@ -139,7 +138,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);
@@ -153,7 +152,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 // endpoint of the device links to this same object.
                 var tcpProtocolEndpoint = new TCPProtocolEndpoint(nasInfo, iscsiPortalInfo);
 
-                RepeatedField<NetworkInterface> networkInterfaces = lorvito.GetNetworkInfo();
+                IList<NetworkInterface> networkInterfaces = lorvito.GetNetworkInfo();
 
                 foreach (NetworkInterface networkInterface in networkInterfaces)
                 {
@@ -218,7 +217,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 NasInfo nasInfo = NasUtil.GetNasInfo(systemName);
 
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);
-                RepeatedField<NetworkInterface> networkInterfaceList = lorvito.GetNetworkInfo();
+                IList<NetworkInterface> networkInterfaceList = lorvito.GetNetworkInfo();
 
                 foreach (NetworkInterface networkInterface in networkInterfaceList)
                 {
@@ -294,7 +293,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 var iSCSIPortalGroup = new iSCSIPortalGroup(nasInfo);
@@ -373,7 +372,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);
@@ -381,7 +380,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 // ports pair with the same set of IQNs.
                 RepeatedField<TargetInfo> targetInfo = lorvito.GetIscsiInfo().TargetInfo;
 
-                RepeatedField<NetworkInterface> networkInterfaces = lorvito.GetNetworkInfo();
+                IList<NetworkInterface> networkInterfaces = lorvito.GetNetworkInfo();
 
                 foreach (NetworkInterface networkInterface in networkInterfaces)
                 {
@@ -437,7 +436,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 iSCSIProtocolEndpoint.ParseSystemName(instancePath, out string systemName);
                 NasInfo nasInfo = NasUtil.GetNasInfo(systemName);
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);
-                RepeatedField<NetworkInterface> networkInterfaceList = lorvito.GetNetworkInfo();
+                IList<NetworkInterface> networkInterfaceList = lorvito.GetNetworkInfo();
 
                 foreach (NetworkInterface networkInterface in networkInterfaceList)
                 {
@@ -478,7 +477,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 var capabilities = new iSCSICapabilities(nasInfo);
@@ -554,7 +553,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 var capabilities = new iSCSIConfigurationCapabilities(nasInfo);
@@ -628,7 +627,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 var managedElement = new Array.StorageSystem(nasInfo);
@@ -694,7 +693,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 // One session-settings object per device is shared by every IQN endpoint of that
@@ -772,7 +771,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 // One connection-settings object per device is shared by every IQN endpoint of
@@ -850,7 +849,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);
@@ -919,7 +918,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         {
             List<CimInstance> instances = new List<CimInstance>();
 
-            List<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
+            IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);

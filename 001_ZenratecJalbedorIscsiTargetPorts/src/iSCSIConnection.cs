@@ -14,7 +14,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             this.InstanceID = "ZENRATEC:IscsiTargetPorts.iSCSIConnection:" + nas.SerialNumber;
 
             this.ActiveiSCSIVersion = true;
-            this.AuthenticationMethodUsed = AuthenticationMethodUsed_None;
+            this.AuthenticationMethodUsed = AuthenticationMethodUsedValue.NoAuthentication;
             this.ConnectionID = (uint)1;
             this.DataDigestMethod = (ushort)3;
             this.HeaderDigestMethod = (ushort)3;

@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using Zenratec.Lorvito.Plugin.Iscsi.Proto;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Glue.Common;
 
 namespace Zenratec.Jalbedor.IscsiTargetPorts
 {
@@ -28,7 +27,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             this.Identifier = "000000000001";
             this.OtherTypeDescription = "iSCSI";
             this.ProtocolIFType = (ushort)1;
-            this.Role = Role_Target;
+            this.Role = RoleValue.Target;
         }
 
         /// <summary>

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 namespace Zenratec.Jalbedor
 {
     /// <summary>
-    /// Both iSCSI network pipe providers serve enumeration only; other operations use the base
-    /// class behaviour.
+    /// Both iSCSI network pipe providers serve enumeration and associator queries.
     /// </summary>
     public class ZENRATEC_EndpointOfNetworkPipe : SmisProviderImpl
     {
@@ -17,6 +16,12 @@ namespace Zenratec.Jalbedor
         internal override ICollection<CimProvider> GetProvidersForEnumInstances(CimObjectPath objectPath)
         {
             // Returns the same shared list on each call; callers must not modify it.
+            return this.providers;
+        }
+
+        internal override ICollection<CimProvider> GetProvidersForAssociators(CimObjectPath objectPath)
+        {
+            // Associators use the same providers as enumeration.
             return this.providers;
         }
     }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Zenratec.Jalbedor
 {
     /// <summary>
-    /// One FC and three iSCSI providers serve enumeration only; other operations use the base class
-    /// behaviour.
+    /// One FC and three iSCSI providers serve enumeration; the three iSCSI providers also serve
+    /// associator queries.
     /// </summary>
     public class ZENRATEC_HostedAccessPoint : SmisProviderImpl
     {
@@ -20,6 +20,12 @@ namespace Zenratec.Jalbedor
         {
             // Returns the same shared list on each call; callers must not modify it.
             return this.providers;
+        }
+
+        internal override ICollection<CimProvider> GetProvidersForAssociators(CimObjectPath objectPath)
+        {
+            // The FC provider has no Associators, so only the three iSCSI providers are asked.
+            return this.providers.GetRange(1, 3);
         }
     }
 }

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 namespace Zenratec.Jalbedor
 {
     /// <summary>
-    /// Only enumeration is routed, through the iSCSI provider; other operations use the base class
-    /// behaviour.
+    /// Enumeration and associator queries are routed, through the iSCSI provider.
     /// </summary>
     public class ZENRATEC_HostedCollection : SmisProviderImpl
     {
@@ -16,6 +15,12 @@ namespace Zenratec.Jalbedor
         internal override ICollection<CimProvider> GetProvidersForEnumInstances(CimObjectPath objectPath)
         {
             // Returns the same shared list on each call; callers must not modify it.
+            return this.providers;
+        }
+
+        internal override ICollection<CimProvider> GetProvidersForAssociators(CimObjectPath objectPath)
+        {
+            // Associators use the same providers as enumeration.
             return this.providers;
         }
     }
