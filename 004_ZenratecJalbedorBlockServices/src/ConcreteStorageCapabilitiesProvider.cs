@@ -52,7 +52,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // CreateSetting
             if (!method.Equals("CreateSetting"))
             {
-                return (int)CimReturnCode.NotSupported;
+                return 1; // Not Supported
             }
 
             ConcreteStorageCapabilities.ParseInstanceID(in objectPath, out string serialNumber, out string poolId);
@@ -66,7 +66,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // and any input is ignored.
             output["NewSetting"] = new ConcreteStorageSetting(nas, redundancy).GetObjectPath();
 
-            return (int)CimReturnCode.Completed;
+            return 0; // Completed
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // GetSupportedSizeRange
             if (!method.Equals("GetSupportedSizeRange"))
             {
-                return (int)CimReturnCode.NotSupported;
+                return 1; // Not Supported
             }
 
             ConcreteStoragePool.ParseInstanceID(in objectPath, out string serialNumber, out string poolId);
@@ -85,7 +85,7 @@ namespace Zenratec.Jalbedor.BlockServices
             output["MinimumVolumeSize"] = minVolumeSize;
             output["VolumeSizeDivisor"] = maxDivisor;
 
-            return (int)CimReturnCode.Completed;
+            return 0; // Completed
         }
     }
 }

@@ -63,7 +63,7 @@ namespace Zenratec.Jalbedor.BlockServices
             output["Job"]                           = (CimData)new CreateElementFromStoragePoolJob(nas, lunId).GetObjectPath();
             // The volume path is built from the returned LUN id before the job finishes.
             output["TheElement"]                    = (CimData)new StorageVolume(nas, lunId).GetObjectPath();
-            retval                                  = (int)ReturnValue.ReturnedWhenJobStarted;
+            retval                                  = 4096; // Method Parameters Checked - Job Started
 
             return retval;
         }
@@ -85,7 +85,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // prepare output data
             output["Job"]                           = (CimData)new ModifyElementFromStoragePoolJob(nas, lunId).GetObjectPath();
             output["TheElement"]                    = (CimData)new StorageVolume(nas, lunId).GetObjectPath();
-            retval                                  = (int)ReturnValue.ReturnedWhenJobStarted;
+            retval                                  = 4096; // Method Parameters Checked - Job Started
 
             return retval;
         }
@@ -98,10 +98,10 @@ namespace Zenratec.Jalbedor.BlockServices
         {
             switch (elementType)
             {
-                case (ushort)StorageElementTypes.StorageVolume:
+                case StorageConfigurationCapabilities.SupportedStorageElementTypesValue.StorageVolume:
                     return false;
 
-                case (ushort)StorageElementTypes.ThinProvisionedStorageVolume:
+                case StorageConfigurationCapabilities.SupportedStorageElementTypesValue.ThinlyProvisionedStorageVolume:
                     return true;
 
                 default:

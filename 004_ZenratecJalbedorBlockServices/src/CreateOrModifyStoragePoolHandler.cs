@@ -34,7 +34,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // the reference to the pool being created            
             output["Pool"] = (CimData)new ConcreteStoragePool(nas, jobId).GetObjectPath();
 
-            return (int)ReturnValue.ReturnedWhenJobStarted;
+            return 4096; // Method Parameters Checked - Job Started
         }
 
         private List<string> GetDiskNumbers(List<string> inExtents)

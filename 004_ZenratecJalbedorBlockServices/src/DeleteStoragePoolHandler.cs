@@ -31,7 +31,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // prepare output data
             output["Job"] = (CimData)new DeleteStoragePoolJob(nas, poolId).GetObjectPath();
 
-            return (int)ReturnValue.ReturnedWhenJobStarted;
+            return 4096; // Method Parameters Checked - Job Started
         }
     }
 }

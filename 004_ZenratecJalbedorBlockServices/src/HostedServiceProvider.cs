@@ -33,9 +33,6 @@ namespace Zenratec.Jalbedor.BlockServices
         {
             var instances = new List<CimInstance>();
 
-            // Holds the serial number that ParseName fills in through ref.
-            var serialNumber = string.Empty;
-
             if (StorageSystem.Is(instancePath))
             {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageConfigurationService)))
@@ -43,9 +40,7 @@ namespace Zenratec.Jalbedor.BlockServices
                     return instances;
                 }
 
-                // Unlike the other key parsers, this one takes ref arguments and writes the serial
-                // number back into serialNumber.
-                StorageSystem.ParseName(ref instancePath, ref serialNumber);
+                StorageSystem.ParseName(in instancePath, out string serialNumber);
 
                 var nas = NasUtil.GetNasInfo(serialNumber);
 

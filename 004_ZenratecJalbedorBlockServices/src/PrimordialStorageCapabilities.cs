@@ -22,7 +22,7 @@ namespace Zenratec.Jalbedor.BlockServices
             DataRedundancyMax                = r.Data;
             DataRedundancyMin                = r.Data;
             ElementName                      = "PrimordialStorageCapabilities";
-            ElementType                      = (ushort)ElementTypeTag.StoragePool;
+            ElementType                      = ElementTypeValue.StoragePool;
             NoSinglePointOfFailure           = false;
             NoSinglePointOfFailureDefault    = false;
             PackageRedundancyDefault         = r.Package;

@@ -22,6 +22,12 @@ namespace Zenratec.Jalbedor.BlockServices
             return list;
         }
 
+        public override CimInstance GetInstance(CimObjectPath instancePath)
+        {
+            PrimordialStorageCapabilities.ParseInstanceID(in instancePath, out string nasSerial, out PrimordialStoragePool.Type type);
+            return new PrimordialStorageCapabilities(type, NasUtil.GetNasInfo(nasSerial)).GetInstance();
+        }
+
         /// <summary>
         /// Only CreateSetting is handled; any other method name returns NotSupported without
         /// parsing the path.
@@ -30,7 +36,7 @@ namespace Zenratec.Jalbedor.BlockServices
         {
             if (!method.Equals("CreateSetting"))
             {
-                return (int)ReturnValue.NotSupported;
+                return 1; // Not Supported
             }
 
             NasInfo nas;
@@ -40,7 +46,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // default setting.
             nas = NasUtil.GetNasInfo(nasSerial);
             output["NewSetting"] = (CimData)new PrimordialStorageSetting(nas).GetObjectPath();            
-            return (int)ReturnValue.Completed;
+            return 0; // Completed
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Zenratec.Jalbedor.BlockServices
                     // Only the Free pool reports its whole capacity as remaining; the other types
                     // report zero.
                     RemainingManagedSpace        = diskCapacity.Free;
-                    Usage                        = (ushort)UsageTag.Free;
+                    Usage                        = UsageValue.Unrestricted;
                     break;
 
                 case Type.Data:
@@ -63,7 +63,7 @@ namespace Zenratec.Jalbedor.BlockServices
                     PoolID                       = "PrimordialStoragePool2";
                     TotalManagedSpace            = diskCapacity.Data;
                     RemainingManagedSpace        = 0;  // always zero for now
-                    Usage                        = (ushort)UsageTag.Data;
+                    Usage                        = UsageValue.Other;
                     break;
 
                 case Type.Spare:
@@ -71,7 +71,7 @@ namespace Zenratec.Jalbedor.BlockServices
                     PoolID                       = "PrimordialStoragePool3";
                     TotalManagedSpace            = diskCapacity.Spare;
                     RemainingManagedSpace        = 0;  // always zero for now
-                    Usage                        = (ushort)UsageTag.Data;
+                    Usage                        = UsageValue.Other;
                     break;
 
                 case Type.Cache:
@@ -79,7 +79,7 @@ namespace Zenratec.Jalbedor.BlockServices
                     PoolID                       = "PrimordialStoragePool4";
                     TotalManagedSpace            = diskCapacity.Cache;
                     RemainingManagedSpace        = 0;  // always zero for now
-                    Usage                        = (ushort)UsageTag.Data;
+                    Usage                        = UsageValue.Other;
                     break;
 
                 default:
@@ -89,7 +89,7 @@ namespace Zenratec.Jalbedor.BlockServices
             }
 
             // Status is reported as OK for every type without checking the hardware.
-            OperationalStatus                = new List<ushort>() { (ushort)OperationalStatusTag.OK };
+            OperationalStatus                = new List<ushort>() { OperationalStatusValue.OK };
             Primordial                       = true;
         }
 

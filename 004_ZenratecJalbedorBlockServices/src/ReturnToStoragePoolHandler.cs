@@ -29,7 +29,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // prepare output data
             output["Job"] = (CimData)new ReturnToStoragePoolJob(nas, lunId).GetObjectPath();
 
-            return (int)ReturnValue.ReturnedWhenJobStarted;
+            return 4096; // Method Parameters Checked - Job Started
         }
     }
 }

@@ -16,42 +16,31 @@ namespace Zenratec.Jalbedor.BlockServices
             // is the serial number.
             InstanceID                       = "ZENRATEC:BlockServices.StorageConfigurationCapabilities:" + nas.SerialNumber;
             SupportedCopyTypes               = new System.Collections.Generic.List<ushort>{
-                (ushort)CopyType.AsyncUnsynchronizedAssociation, 
-                (ushort)CopyType.UnsyncAssoc, 
-                (ushort)CopyType.UnsyncUnassocWithoutDelete
+                SupportedCopyTypesValue.Async, 
+                SupportedCopyTypesValue.UnSyncAssoc, 
+                SupportedCopyTypesValue.UnSyncUnAssoc
             };
             SupportedStorageElementFeatures  = new System.Collections.Generic.List<ushort>{
-                (ushort)StorageElementFeature.SupportsGetInfoElements, 
-                (ushort)StorageElementFeature.SupportsDeleteElements, 
-                (ushort)StorageElementFeature.SupportsModifyElements, 
-                (ushort)StorageElementFeature.SupportsCreateElements, 
-                (ushort)StorageElementFeature.SupportsAsynchronousActions, 
-                (ushort)StorageElementFeature.SupportsDynamicModifyOfElements, 
-                (ushort)StorageElementFeature.SupportsBackgroundElementCreation, 
-                (ushort)StorageElementFeature.SupportsBackgroundElementDeletionBeforeReplication, 
-                (ushort)StorageElementFeature.SupportsStorageExtentsDataPlacementControl
+                SupportedStorageElementFeaturesValue.StorageVolumeModification, 
+                SupportedStorageElementFeaturesValue.StorageVolumeCreation, 
+                SupportedStorageElementFeaturesValue.StorageElementCapacityExpansion
             };
             SupportedStorageElementTypes     = new System.Collections.Generic.List<ushort>{
-                (ushort)StorageElementTypes.StorageVolume, 
-                (ushort)StorageElementTypes.ThinProvisionedStorageVolume,
-                (ushort)StorageElementTypes.StorageAllocationUnit,
-                (ushort)StorageElementTypes.UnboundStorageVolume
+                SupportedStorageElementTypesValue.StorageVolume, 
+                SupportedStorageElementTypesValue.ThinlyProvisionedStorageVolume
             };
-            // Pool creation and deletion match CreateOrModifyStoragePoolHandler and
-            // DeleteStoragePoolHandler.
+            // Pools are created from InExtents, as CreateOrModifyStoragePoolHandler reads them.
             SupportedStoragePoolFeatures     = new System.Collections.Generic.List<ushort>{
-                (ushort)StoragePoolFeatures.SupportsCreatingStoragePools, 
-                (ushort)StoragePoolFeatures.SupportsDeletingStoragePools
+                SupportedStoragePoolFeaturesValue.InExtents
             };
             // These are listed as synchronous even though the handlers return
             // ReturnedWhenJobStarted with a job reference.
             SupportedSynchronousActions      = new System.Collections.Generic.List<ushort>{
-                (ushort)SynchronousActions.SupportsGetElementInfo, 
-                (ushort)SynchronousActions.SupportsCreatingStoragePools, 
-                (ushort)SynchronousActions.SupportsCreatingOrModifyingElementsFromStoragePools, 
-                (ushort)SynchronousActions.SupportsModifyElementFromStoragePools, 
-                (ushort)SynchronousActions.SupportsReturningElementsToStoragePools, 
-                (ushort)SynchronousActions.SupportsDeletingStoragePools
+                SupportedSynchronousActionsValue.StoragePoolCreation, 
+                SupportedSynchronousActionsValue.StorageElementCreation, 
+                SupportedSynchronousActionsValue.StorageElementModification, 
+                SupportedSynchronousActionsValue.StorageElementReturn, 
+                SupportedSynchronousActionsValue.StoragePoolDeletion
             };
         }
 

@@ -48,7 +48,7 @@ namespace Zenratec.Jalbedor.BlockServices
             }
             
             // Returned when no handler matches the method name.
-            return (int)ReturnValue.NotSupported;
+            return 1; // Not Supported
         }
     }
 }

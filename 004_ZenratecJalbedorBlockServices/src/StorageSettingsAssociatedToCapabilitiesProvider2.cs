@@ -3,7 +3,6 @@ using Zenratec.Lorvito.Plugin.Storage.Proto;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.BlockServices;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Engine.CimWebService;
 using System;
 using System.Collections.Generic;
 

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Zenratec.Lorvito.Plugin.Storage.Proto;
 using Zenratec.Jalbedor.Array;
-using Zenratec.Jalbedor.Engine.CimWebService;
-using Zenratec.Jalbedor.JalbedorUtility.BaseUtilities;
 
 namespace Zenratec.Jalbedor.BlockServices {
 	/// <summary>

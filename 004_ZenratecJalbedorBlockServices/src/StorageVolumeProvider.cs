@@ -1,6 +1,5 @@
 using Zenratec.Lorvito.Plugin.Storage.Proto;
 using Zenratec.Jalbedor.Array;
-using Zenratec.Jalbedor.Engine.CimWebService;
 
 
 namespace Zenratec.Jalbedor.BlockServices {
@@ -33,8 +32,8 @@ namespace Zenratec.Jalbedor.BlockServices {
 			} catch (LorvitoClientException ex) {
 				// Only a missing LUN becomes a NotFound provider error; every other backend
 				// failure is rethrown.
-				if (ex.ErrorCode == ErrorCode.NoSuchLun) {
-					throw new ProviderException($"No such LUN({lunIndex}).", ProviderErrorCode.NotFound);
+				if (ex.ErrorCode == Zenratec.Lorvito.Plugin.Proto.StatusCode.ErrorLunNotExist) {
+					throw new ProviderException($"No such LUN({lunIndex}).", CimStatus.NotFound);
 				}
 
 				throw ex;

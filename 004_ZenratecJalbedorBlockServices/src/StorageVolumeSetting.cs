@@ -1,8 +1,7 @@
 using System;
+using System.Text.RegularExpressions;
 using Zenratec.Lorvito.Plugin.Storage.Proto;
 using Zenratec.Jalbedor.Array;
-using Zenratec.Jalbedor.Engine.CimWebService;
-using Zenratec.Jalbedor.JalbedorUtility.BaseUtilities;
 
 namespace Zenratec.Jalbedor.BlockServices {
 	public class StorageVolumeSetting : Cim.StorageSetting {
@@ -20,6 +19,18 @@ namespace Zenratec.Jalbedor.BlockServices {
 
 			// Matching on the prefix alone accepts any serial and redundancy tag after it.
 			return ( ( string ) objectPath["InstanceID"] ).StartsWith("ZENRATEC:BlockServices.StorageVolumeSetting:");
+		}
+
+		public static void ParseInstanceID(in CimObjectPath objectPath, out string serialNumber, out string tag) {
+			string instanceID = ( string ) objectPath["InstanceID"];
+			Match match = Regex.Match(instanceID, @"ZENRATEC:BlockServices\.StorageVolumeSetting:(.+):(.+)");
+
+			if (!match.Success) {
+				throw new ProviderException("Malformed InstanceID: " + instanceID);
+			}
+
+			serialNumber = match.Groups[1].Value;
+			tag = match.Groups[2].Value;
 		}
 	}
 }

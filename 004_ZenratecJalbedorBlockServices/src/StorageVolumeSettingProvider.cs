@@ -1,5 +1,4 @@
 using Zenratec.Jalbedor.Array;
-using Zenratec.Jalbedor.Engine.CimWebService;
 using System.Collections.Generic;
 
 namespace Zenratec.Jalbedor.BlockServices {
@@ -16,6 +15,12 @@ namespace Zenratec.Jalbedor.BlockServices {
 			}
 
 			return instances;
+		}
+
+		public override CimInstance GetInstance(CimObjectPath instancePath) {
+			StorageVolumeSetting.ParseInstanceID(in instancePath, out string serialNumber, out string tag);
+
+			return new StorageVolumeSetting(NasUtil.GetNasInfo(serialNumber), new Redundancy(tag)).GetInstance();
 		}
 	}
 }

@@ -2,7 +2,6 @@ using System;
 using Zenratec.Lorvito.Plugin.Storage.Proto;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Engine.CimWebService;
 
 namespace Zenratec.Jalbedor.BlockServices {
 	public class SystemDevice : Cim.SystemDevice {

@@ -1,8 +1,6 @@
 using Zenratec.Lorvito.Plugin.Storage.Proto;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Engine.CimWebService;
-using Zenratec.Jalbedor.JalbedorUtility.BaseUtilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
