@@ -88,10 +88,11 @@ namespace Zenratec.Jalbedor.BlockServices
         // OperationalStatus
         private ushort GetOperationalStatus(PoolInfo pool)
         {
-            // Warning maps to OK, Offline maps to non-recoverable, and every other status,
-            // including a normal one, maps to unknown.
+            // Ready and Warning map to OK, Offline maps to non-recoverable, and every other status
+            // maps to unknown.
             switch (pool.Status)
             {
+                case PoolStatus.Types.Value.Ready:
                 case PoolStatus.Types.Value.Warning:
                     return 2; // OK
                 case PoolStatus.Types.Value.Offline:

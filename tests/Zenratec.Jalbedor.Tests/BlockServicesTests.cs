@@ -58,6 +58,7 @@ namespace Zenratec.Jalbedor.Tests
 
             var pool1 = JObject.Parse(pools.GetInstance(InstanceRequest(PoolPath("Concrete", "1"))));
             Assert.Equal("Pool1", (string)Data(pool1, "ElementName"));
+            Assert.Equal(new[] { 2 }, Data(pool1, "OperationalStatus").Select(s => (int)s));  // a ready pool is OK
             Assert.Equal("Free", (string)Data(JObject.Parse(pools.GetInstance(InstanceRequest(PoolPath("Primordial", "Free")))), "ElementName"));
             var range = Invoke(pools, PoolPath("Concrete", "1"), "GetSupportedSizeRange");
             Assert.Equal(0, (int)range["return"]);
