@@ -2,11 +2,12 @@ using System.Collections.Generic;
 using NETNS = System.Collections.Generic;
 using log4net;
 using Zenratec.Jalbedor.BlockServices;
-using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
 using globalns = Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.DiskDriveLite
 {
+    using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
+
     /// <summary>
     /// Serves the pool-to-extent association for disks that sit unassigned or inside a RAID group.
     /// </summary>
@@ -26,10 +27,10 @@ namespace Zenratec.Jalbedor.DiskDriveLite
                     // This throws when a disk is neither creatable, SSD, spare nor a RAID member,
                     // which aborts the whole enumeration.
                     var primordialType = this.GetPrimordialStoragePoolType(enclosure, disk);
-                    // Only the Unassigned and AssignedPhysicalDrive types yield an association;
+                    // Only the Free and Data types yield an association;
                     // SSD cache and spare disks are skipped.
-                    if (primordialType != PrimordialStoragePool.Type.Unassigned &&
-                        primordialType != PrimordialStoragePool.Type.AssignedPhysicalDrive)
+                    if (primordialType != PrimordialStoragePool.Type.Free &&
+                        primordialType != PrimordialStoragePool.Type.Data)
                     {
                         continue;
                     }
@@ -104,7 +105,7 @@ namespace Zenratec.Jalbedor.DiskDriveLite
                 }
             }
 
-            throw new ProviderException("No such disk: " + diskNumber, globalns.CimError.NotFound);
+            throw new ProviderException("No such disk: " + diskNumber, CimStatus.NotFound);
         }
 
         /// <summary>
@@ -116,15 +117,15 @@ namespace Zenratec.Jalbedor.DiskDriveLite
         {
             if (disk.IsCreatable)
             {
-                return PrimordialStoragePool.Type.Unassigned;
+                return PrimordialStoragePool.Type.Free;
             }
             else if (disk.IsSsd)
             {
-                return PrimordialStoragePool.Type.SsdCachePool;
+                return PrimordialStoragePool.Type.Cache;
             }
             else if (disk.IsGlobalSpare)
             {
-                return PrimordialStoragePool.Type.UnassignedPhysicalDrive;
+                return PrimordialStoragePool.Type.Spare;
             }
 
             foreach (var raid in enclosure.RaidInfo)
@@ -133,7 +134,7 @@ namespace Zenratec.Jalbedor.DiskDriveLite
                 {
                     if (spare.Equals(disk.Number))
                     {
-                        return PrimordialStoragePool.Type.UnassignedPhysicalDrive;
+                        return PrimordialStoragePool.Type.Spare;
                     }
                 }
 
@@ -141,7 +142,7 @@ namespace Zenratec.Jalbedor.DiskDriveLite
                 {
                     if (member.Equals(disk.Number))
                     {
-                        return PrimordialStoragePool.Type.AssignedPhysicalDrive;
+                        return PrimordialStoragePool.Type.Data;
                     }
                 }
             }

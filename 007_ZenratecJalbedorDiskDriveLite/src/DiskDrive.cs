@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
 
 namespace Zenratec.Jalbedor.DiskDriveLite
 {
+    using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
+
     /// <summary>
     /// Disk drive of one device; key properties come from the device serial and disk number alone.
     /// </summary>
@@ -31,9 +32,9 @@ namespace Zenratec.Jalbedor.DiskDriveLite
         {
             this.Description = this.ClassName;
             this.DiskType = (ushort?)
-                (disk.IsSsd ? DiskDrive.DiskTypeValuesDefinition.SolidStateDrive
-                            : DiskDrive.DiskTypeValuesDefinition.HardDisk);
-            this.EnabledState = (ushort?)DiskDrive.EnabledStateValuesDefinition.Enabled;
+                (disk.IsSsd ? DiskDrive.DiskTypeValue.SolidStateDrive
+                            : DiskDrive.DiskTypeValue.HardDiskDrive);
+            this.EnabledState = (ushort?)DiskDrive.EnabledStateValue.Enabled;
             this.HealthState = DiskDrive.GetHealthState(disk);
             this.InterconnectType = this.GetInterconnectType(disk);
             this.Name = disk.Number;
@@ -77,16 +78,16 @@ namespace Zenratec.Jalbedor.DiskDriveLite
             switch (disk.Health)
             {
                 case Lorvito.DiskHealth.Types.Value.HealthGood:
-                    return (ushort)DiskDrive.HealthStateValuesDefinition.OK;
+                    return (ushort)DiskDrive.HealthStateValue.OK;
 
                 case Lorvito.DiskHealth.Types.Value.HealthWarning:
-                    return (ushort)DiskDrive.HealthStateValuesDefinition.DegradedWarning;
+                    return (ushort)DiskDrive.HealthStateValue.Warning;
 
                 case Lorvito.DiskHealth.Types.Value.HealthBad:
-                    return (ushort)DiskDrive.HealthStateValuesDefinition.NonRecoverableError;
+                    return (ushort)DiskDrive.HealthStateValue.NonRecoverableError;
 
                 default:
-                    return (ushort)DiskDrive.HealthStateValuesDefinition.Unknown;
+                    return (ushort)DiskDrive.HealthStateValue.Unknown;
             }
         }
 
@@ -95,17 +96,17 @@ namespace Zenratec.Jalbedor.DiskDriveLite
             switch (disk.Status)
             {
                 case Lorvito.DiskStatus.Types.Value.Good:
-                    return (ushort)DiskDrive.OperationalStatusValuesDefinition.OK;
+                    return (ushort)DiskDrive.OperationalStatusValue.OK;
 
                 case Lorvito.DiskStatus.Types.Value.Error:
-                    return (ushort)DiskDrive.OperationalStatusValuesDefinition.Error;
+                    return (ushort)DiskDrive.OperationalStatusValue.Error;
 
                 case Lorvito.DiskStatus.Types.Value.Rebuilding:
                     // A rebuilding disk is reported as Relocating.
-                    return (ushort)DiskDrive.OperationalStatusValuesDefinition.Relocating;
+                    return (ushort)DiskDrive.OperationalStatusValue.Relocating;
 
                 default:
-                    return (ushort)DiskDrive.OperationalStatusValuesDefinition.Unknown;
+                    return (ushort)DiskDrive.OperationalStatusValue.Unknown;
             }
         }
 
@@ -119,14 +120,14 @@ namespace Zenratec.Jalbedor.DiskDriveLite
             switch(busInterface)
             {
                 case "SATA":
-                    return (ushort)DiskDrive.InterconnectTypeValuesDefinition.SATA;
+                    return (ushort)DiskDrive.InterconnectTypeValue.SATA;
 
                 case "SAS":
                 case "NL-SAS":
-                    return (ushort)DiskDrive.InterconnectTypeValuesDefinition.SAS;
+                    return (ushort)DiskDrive.InterconnectTypeValue.SAS;
 
                 default:
-                    return (ushort)DiskDrive.InterconnectTypeValuesDefinition.Other;
+                    return (ushort)DiskDrive.InterconnectTypeValue.Other;
             }
         }
     }

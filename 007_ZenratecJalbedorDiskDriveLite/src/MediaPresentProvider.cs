@@ -1,10 +1,11 @@
 using System.Collections.Generic;
 using NETNS = System.Collections.Generic;
-using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
 using globalns = Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.DiskDriveLite
 {
+    using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
+
     /// <summary>
     /// Associates each disk drive with the extent of the same disk number.
     /// </summary>
@@ -87,7 +88,7 @@ namespace Zenratec.Jalbedor.DiskDriveLite
                 }
             }
 
-            throw new ProviderException("No such disk: " + diskNumber, globalns.CimError.NotFound);
+            throw new ProviderException("No such disk: " + diskNumber, CimStatus.NotFound);
         }
     }
 }

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
 using globalns = Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.DiskDriveLite
 {
+    using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
+
     /// <summary>
     /// Primordial storage extent covering a whole disk.
     /// </summary>
@@ -34,8 +35,8 @@ namespace Zenratec.Jalbedor.DiskDriveLite
                 "SNIA:DiskDrive"
             };
             this.ExtentStatus = new List<ushort> {
-                (ushort)(disk.IsCreatable ? StorageExtent.ExtentStatusValuesDefinition.SpareInUse
-                                          : StorageExtent.ExtentStatusValuesDefinition.NoneNotApplicable)
+                (ushort)(disk.IsCreatable ? StorageExtent.ExtentStatusValue.SpareInUse
+                                          : StorageExtent.ExtentStatusValue.None)
             };
             this.HealthState = DiskDrive.GetHealthState(disk);
             this.NumberOfBlocks = disk.Capacity / 512;

@@ -105,7 +105,7 @@ namespace Zenratec.Jalbedor.ExtentComposition
                     return pool;
                 }
             }
-            throw new ProviderException("No such pool: " + poolId, CimException.NOT_FOUND);
+            throw new ProviderException("No such pool: " + poolId, CimStatus.NotFound);
         }
 
         private DiskInfo FindDisk(EnclosureInfo enclosure, string diskNumber)
@@ -117,7 +117,7 @@ namespace Zenratec.Jalbedor.ExtentComposition
                     return disk;
                 }
             }
-            throw new ProviderException("No such disk: " + diskNumber, CimException.NOT_FOUND);
+            throw new ProviderException("No such disk: " + diskNumber, CimStatus.NotFound);
         }
     }
 }
