@@ -1,0 +1,88 @@
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using Zenratec.Lorvito.Plugin.Storage.Proto;
+using static Zenratec.Jalbedor.Tests.ProviderFixture;
+
+namespace Zenratec.Jalbedor.Tests
+{
+    [Collection("Provider")]
+    public class DiskTests
+    {
+        private const string Serial = "ZN16A00001";
+
+        private static JArray Enum(SmisProviderImpl router, string className) =>
+            JArray.Parse(router.EnumInstances(ClassPath(className)));
+
+        private static string Prop(JToken instance, string name) => instance["properties"][name]["data"].ToString(Newtonsoft.Json.Formatting.None);
+
+        private static JObject ExtentPath(string serial, string disk) => CimPath("ZENRATEC_StorageExtent", new JObject
+        {
+            ["CreationClassName"] = StringKey("DiskDriveLite.StorageExtent"),
+            ["DeviceID"] = StringKey($"ZENRATEC:{serial}:StorageExtent{disk}"),
+        });
+
+        private static JObject DrivePath(string serial, string disk) => CimPath("ZENRATEC_DiskDrive", new JObject
+        {
+            ["CreationClassName"] = StringKey("DiskDriveLite.DiskDrive"),
+            ["DeviceID"] = StringKey($"ZENRATEC:{serial}:DiskDrive{disk}"),
+        });
+
+        [Fact]
+        public void DisksShowWithTheirExtentsPackagesAndFirmware()
+        {
+            // The stand-in's enclosure: three SAS disks in a pool, two SATA disks, one SATA SSD.
+            var disks = Enum(new ZENRATEC_DiskDrive(), "ZENRATEC_DiskDrive")
+                .Where(d => (string)d["properties"]["SystemName"]["data"] == "ZENRATEC:" + Serial).ToList();
+            Assert.Equal(new[] { "0001:0001", "0001:0002", "0001:0003", "0001:0004", "0001:0005", "0001:0006" },
+                disks.Select(d => (string)d["properties"]["Name"]["data"]));
+            // DiskType, HealthState, OperationalStatus, InterconnectType
+            Assert.Equal(new[] { "2 5 [2] 5", "2 5 [2] 5", "2 5 [2] 5", "2 5 [2] 4", "2 5 [2] 4", "3 5 [2] 4" },
+                disks.Select(d => string.Join(" ", new[] { "DiskType", "HealthState", "OperationalStatus", "InterconnectType" }.Select(p => Prop(d, p)))));
+
+            var extents = Enum(new ZENRATEC_StorageExtent(), "ZENRATEC_StorageExtent");
+            var member = extents.Single(e => (string)e["properties"]["DeviceID"]["data"] == $"ZENRATEC:{Serial}:StorageExtent0001:0001");
+            Assert.Equal("[2]", Prop(member, "ExtentStatus"));
+            Assert.Equal((4000787030016UL / 512).ToString(), Prop(member, "NumberOfBlocks"));
+
+            Assert.Equal(12, Enum(new ZENRATEC_Realizes(), "ZENRATEC_Realizes").Count);
+            Assert.Equal(12, Enum(new ZENRATEC_ElementSoftwareIdentity(), "ZENRATEC_ElementSoftwareIdentity").Count);
+            Assert.Equal(12, Enum(new ZENRATEC_MediaPresent(), "ZENRATEC_MediaPresent").Count);
+            // Chassis and NAS firmware beside the disks' packages and firmware.
+            var packages = Enum(new ZENRATEC_PhysicalPackage(), "ZENRATEC_PhysicalPackage");
+            Assert.Equal(14, packages.Count);
+            Assert.Contains(packages, p => (string)p["properties"]["Tag"]["data"] == $"ZENRATEC:{Serial}:DISK0001:0006"
+                && (string)p["properties"]["Model"]["data"] == "SSD-480");
+            var software = Enum(new ZENRATEC_SoftwareIdentity(), "ZENRATEC_SoftwareIdentity");
+            Assert.Equal(14, software.Count);
+            Assert.Contains(software, s => (string)s["properties"]["VersionString"]["data"] == "4.3.6");
+
+            var drive = JArray.Parse(new ZENRATEC_MediaPresent().Associators(InstanceRequest(ExtentPath(Serial, "0001:0006"))));
+            Assert.Equal("3", Prop(drive.Single(), "DiskType"));
+        }
+
+        [Fact]
+        public void DiskHealthAndStatusMapToCimValues()
+        {
+            var health = new[] { DiskHealth.Types.Value.HealthGood, DiskHealth.Types.Value.HealthWarning, DiskHealth.Types.Value.HealthBad, DiskHealth.Types.Value.Unknown };
+            Assert.Equal(new ushort[] { 5, 10, 30, 0 }, health.Select(h => DiskDriveLite.DiskDrive.GetHealthState(new DiskInfo { Health = h })));
+            var status = new[] { DiskStatus.Types.Value.Good, DiskStatus.Types.Value.Error, DiskStatus.Types.Value.Rebuilding, DiskStatus.Types.Value.Unknown };
+            Assert.Equal(new ushort[] { 2, 6, 19, 0 }, status.Select(s => DiskDriveLite.DiskDrive.GetOperationalStatus(new DiskInfo { Status = s })));
+        }
+
+        [Fact]
+        public void MediaPresentAnswersOnlyForItsOwnPaths()
+        {
+            var router = new ZENRATEC_MediaPresent();
+            var extent = JArray.Parse(router.Associators(InstanceRequest(DrivePath(Serial, "0001:0002"), "CIM_StorageExtent")));
+            Assert.Equal($"ZENRATEC:{Serial}:StorageExtent0001:0002", (string)extent.Single()["properties"]["DeviceID"]["data"]);
+            // A result class the other end cannot hold, or a path of another class, gives nothing.
+            Assert.Empty(JArray.Parse(router.Associators(InstanceRequest(DrivePath(Serial, "0001:0002"), "CIM_StoragePool"))));
+            var system = CimPath("ZENRATEC_ComputerSystem", new JObject { ["Name"] = StringKey("ZENRATEC:" + Serial) });
+            Assert.Empty(JArray.Parse(router.Associators(InstanceRequest(system))));
+            // A disk the enclosure does not hold is NotFound.
+            var error = Assert.Throws<ProviderException>(() => router.Associators(InstanceRequest(DrivePath(Serial, "0001:0099"))));
+            Assert.Equal(CimStatus.NotFound, error.Status);
+        }
+    }
+}
