@@ -61,6 +61,49 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Equal("3", Prop(drive.Single(), "DiskType"));
         }
 
+        [Fact(Skip = "router waits for 001, 004, 009 and 010")]
+        public void DisksAndExtentsAreDevicesOfTheirSystem()
+        {
+            // Loaded by name, as the CIM server does, so this compiles while the router waits.
+            var router = (SmisProviderImpl)System.Activator.CreateInstance(
+                typeof(SmisProviderImpl).Assembly.GetType("Zenratec.Jalbedor.ZENRATEC_SystemDevice"));
+            var parts = Enum(router, "ZENRATEC_SystemDevice").Select(l => l["properties"]["PartComponent"]["data"])
+                .Where(p => (string)p["keys"]["SystemName"]["data"] == "ZENRATEC:" + Serial).ToList();
+            Assert.Equal(6, parts.Count(p => (string)p["class_name"] == "ZENRATEC_DiskDrive"));
+            Assert.Equal(6, parts.Count(p => (string)p["class_name"] == "ZENRATEC_StorageExtent"));
+        }
+
+        [Fact]
+        public void DiskExtentsAreComponentsOfTheirPools()
+        {
+            var router = new ZENRATEC_ConcreteComponent();
+            string Group(JToken link) => (string)link["properties"]["GroupComponent"]["data"]["keys"]["InstanceID"]["data"];
+            string Part(JToken link) => (string)link["properties"]["PartComponent"]["data"]["keys"]["DeviceID"]["data"];
+            string Extent(string disk) => $"ZENRATEC:{Serial}:StorageExtent{disk}";
+            var links = Enum(router, "ZENRATEC_ConcreteComponent");
+            // A disk of the seeded pool is part of the primordial Data pool and of the pool itself; the SSD of none.
+            Assert.Contains(links, l => Group(l) == $"ZENRATEC:BlockServices.PrimordialStoragePool:{Serial}:Data" && Part(l) == Extent("0001:0001"));
+            Assert.Contains(links, l => Group(l) == $"ZENRATEC:BlockServices.ConcreteStoragePool:{Serial}:1" && Part(l) == Extent("0001:0001"));
+            Assert.DoesNotContain(links, l => Part(l) == Extent("0001:0006"));
+
+            JArray Associators(JObject path, string resultClass = null) => JArray.Parse(router.Associators(InstanceRequest(path, resultClass)));
+            Assert.Equal(new[] { "PrimordialStoragePool2", "1" },
+                Associators(ExtentPath(Serial, "0001:0001")).Select(p => (string)p["properties"]["PoolID"]["data"]));
+            Assert.Equal("PrimordialStoragePool4", (string)Associators(ExtentPath(Serial, "0001:0006")).Single()["properties"]["PoolID"]["data"]);
+            var free = Enum(new ZENRATEC_StorageExtent(), "ZENRATEC_StorageExtent").FirstOrDefault(e => Prop(e, "ExtentStatus") == "[13]");
+            if (free != null)
+                Assert.Equal("PrimordialStoragePool1", (string)Associators(PathOf(free, "CreationClassName", "DeviceID")).Single()["properties"]["PoolID"]["data"]);
+
+            // From the pool: the extents of its disks; from a primordial pool, another class's path or
+            // a result class an extent cannot be: nothing.
+            JObject Pool(string id) => CimPath("ZENRATEC_StoragePool", new JObject { ["InstanceID"] = StringKey(id) });
+            Assert.Equal(new[] { Extent("0001:0001"), Extent("0001:0002"), Extent("0001:0003") },
+                Associators(Pool($"ZENRATEC:BlockServices.ConcreteStoragePool:{Serial}:1")).Select(e => (string)e["properties"]["DeviceID"]["data"]));
+            Assert.Empty(Associators(Pool($"ZENRATEC:BlockServices.PrimordialStoragePool:{Serial}:Data")));
+            Assert.Empty(Associators(DrivePath(Serial, "0001:0001")));
+            Assert.Empty(Associators(Pool($"ZENRATEC:BlockServices.ConcreteStoragePool:{Serial}:1"), "CIM_DiskDrive"));
+        }
+
         [Fact]
         public void DiskHealthAndStatusMapToCimValues()
         {
