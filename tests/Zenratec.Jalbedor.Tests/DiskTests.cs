@@ -61,7 +61,7 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Equal("3", Prop(drive.Single(), "DiskType"));
         }
 
-        [Fact(Skip = "router waits for 001, 004, 009 and 010")]
+        [Fact(Skip = "router waits for 001, 009 and 010")]
         public void DisksAndExtentsAreDevicesOfTheirSystem()
         {
             // Loaded by name, as the CIM server does, so this compiles while the router waits.
