@@ -29,16 +29,16 @@ namespace Zenratec.Jalbedor.FCTargetPorts
         public FCPort(NasInfo nas, FcPort port) : this(nas, port.Wwpn)
         {
             ElementName = CreationClassName;
-            HealthState = (ushort)HealthStateType.Ok;
-            LinkTechnology = (ushort)LinkTechnologyType.FC;
+            HealthState = (ushort)HealthStateValue.OK;
+            LinkTechnology = (ushort)LinkTechnologyValue.FC;
             Name = DeviceID;
             NetworkAddresses = new List<string> { DeviceID };
-            OperationalStatus = new List<ushort> { (ushort)OperationalStatusType.Ok };
+            OperationalStatus = new List<ushort> { (ushort)OperationalStatusValue.OK };
             PermanentAddress = DeviceID;
             PortNumber = (ushort)port.Number;
-            PortType = (ushort)PortTypeType.FCPort;
+            PortType = (ushort)PortTypeValue.N;
             Speed = GetSpeed(port.Speed);
-            UsageRestriction = (ushort)UsageRestrictionType.FrontEndOnlyPort;
+            UsageRestriction = (ushort)UsageRestrictionValue.FrontendOnly;
         }
 
         /// <summary>

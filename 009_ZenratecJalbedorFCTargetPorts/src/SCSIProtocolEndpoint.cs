@@ -1,6 +1,5 @@
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Util;
 using System;
 using System.Text.RegularExpressions;
 
@@ -20,10 +19,10 @@ namespace Zenratec.Jalbedor.FCTargetPorts
             Name = wwpn.Replace(":", "");
             SystemCreationClassName = system.CreationClassName;
             SystemName = system.Name;
-            ConnectionType = (ushort)SCSIProtocolEndpointConnectionTypeType.FibreChannel;
-            ProtocolIFType = (ushort)ProtocolIFTypeType.Other;
+            ConnectionType = (ushort)ConnectionTypeValue.FibreChannel;
+            ProtocolIFType = (ushort)ProtocolIFTypeValue.Other;
             OtherTypeDescription = "SCSI";
-            Role = (ushort)SCSIProtocolEndpointRoleType.Target;
+            Role = (ushort)RoleValue.Target;
         }
 
         public static bool Is(CimObjectPath objectPath)

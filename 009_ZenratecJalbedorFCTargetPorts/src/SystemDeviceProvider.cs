@@ -1,6 +1,5 @@
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
-using Zenratec.Jalbedor.Util;
 using System.Collections.Generic;
 
 namespace Zenratec.Jalbedor.FCTargetPorts
