@@ -27,6 +27,20 @@ namespace Zenratec.Jalbedor.Tests
             var endpoints = Enum(new ZENRATEC_SCSIProtocolEndpoint(), "ZENRATEC_SCSIProtocolEndpoint");
             Assert.Equal(wwpns, endpoints.Select(e => Data(e, "Name")));
             Assert.Equal("3", Data(endpoints[0], "Role"));
+
+            // The associations name the same ports and endpoints (iSCSI ones come from other providers).
+            string Key(JToken a, string end, string key) => (string)a["properties"][end]["data"]["keys"][key]["data"];
+            var hosted = Enum(new ZENRATEC_HostedAccessPoint(), "ZENRATEC_HostedAccessPoint")
+                .Where(a => (string)a["properties"]["Dependent"]["data"]["class_name"] == "ZENRATEC_SCSIProtocolEndpoint");
+            Assert.Equal(wwpns, hosted.Select(a => Key(a, "Dependent", "Name")));
+            Assert.All(hosted, a => Assert.Equal("ZENRATEC:ZN16A00001", Key(a, "Antecedent", "Name")));
+            var router = new ZENRATEC_DeviceSAPImplementation();
+            var implementations = Enum(router, "ZENRATEC_DeviceSAPImplementation")
+                .Where(a => (string)a["properties"]["Antecedent"]["data"]["class_name"] == "ZENRATEC_FCPort");
+            Assert.Equal(wwpns, implementations.Select(a => Key(a, "Antecedent", "DeviceID")));
+            Assert.Equal(wwpns, implementations.Select(a => Key(a, "Dependent", "Name")));
+            // Traversal from a port is not served: nothing, and no error.
+            Assert.Empty(JArray.Parse(router.Associators(InstanceRequest(PathOf(ports[0], "CreationClassName", "DeviceID", "SystemCreationClassName", "SystemName")))));
         }
     }
 }
