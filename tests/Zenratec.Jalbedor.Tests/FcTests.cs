@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -41,6 +42,20 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Equal(wwpns, implementations.Select(a => Key(a, "Dependent", "Name")));
             // Traversal from a port is not served: nothing, and no error.
             Assert.Empty(JArray.Parse(router.Associators(InstanceRequest(PathOf(ports[0], "CreationClassName", "DeviceID", "SystemCreationClassName", "SystemName")))));
+        }
+
+        [Fact(Skip = "router waits for 007 and 010")]
+        public void FcPortsAreDevicesOfTheirSystem()
+        {
+            var router = (SmisProviderImpl)Activator.CreateInstance(typeof(SmisProviderImpl).Assembly.GetType("Zenratec.Jalbedor.ZENRATEC_SystemDevice", true));
+            var devices = Enum(router, "ZENRATEC_SystemDevice")
+                .Where(a => (string)a["properties"]["PartComponent"]["data"]["class_name"] == "ZENRATEC_FCPort");
+            Assert.Equal(new[] { "500000001f900001", "500000001f900002" },
+                devices.Select(a => (string)a["properties"]["PartComponent"]["data"]["keys"]["DeviceID"]["data"]));
+            Assert.All(devices, a => Assert.Equal("ZENRATEC:ZN16A00001", (string)a["properties"]["GroupComponent"]["data"]["keys"]["Name"]["data"]));
+            // Traversal from the system to its FC ports is not served: nothing, and no error.
+            Assert.Empty(JArray.Parse(router.Associators(InstanceRequest(CimPath("ZENRATEC_ComputerSystem",
+                new JObject { ["Name"] = StringKey("ZENRATEC:ZN16A00001") }), "ZENRATEC_FCPort"))));
         }
     }
 }
