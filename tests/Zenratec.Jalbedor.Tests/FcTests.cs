@@ -44,7 +44,7 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Empty(JArray.Parse(router.Associators(InstanceRequest(PathOf(ports[0], "CreationClassName", "DeviceID", "SystemCreationClassName", "SystemName")))));
         }
 
-        [Fact(Skip = "router waits for 007 and 010")]
+        [Fact(Skip = "router waits for 010")]
         public void FcPortsAreDevicesOfTheirSystem()
         {
             var router = (SmisProviderImpl)Activator.CreateInstance(typeof(SmisProviderImpl).Assembly.GetType("Zenratec.Jalbedor.ZENRATEC_SystemDevice", true));
