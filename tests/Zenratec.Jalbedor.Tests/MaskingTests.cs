@@ -83,6 +83,11 @@ namespace Zenratec.Jalbedor.Tests
                 Assert.Contains(Associated(new ZENRATEC_ProtocolControllerForUnit(), PathOf(lun, DeviceKeys), "CIM_SCSIProtocolController"),
                     c => Data(c, "DeviceID") == (string)iscsi["keys"]["DeviceID"]["data"]);
 
+                var sap = new ZENRATEC_SAPAvailableForElement();
+                Assert.EndsWith(",t,0x0001", Data(Associated(sap, iscsi, "CIM_ProtocolEndpoint").Single(), "Name"));
+                Assert.Equal(((string)fc["keys"]["DeviceID"]["data"]).Split('|')[0], Data(Associated(sap, fc, "CIM_ProtocolEndpoint").Single(), "Name"));
+                Assert.NotEmpty(Enum(sap, "ZENRATEC_SAPAvailableForElement"));
+
                 var privileges = Enum(new ZENRATEC_AuthorizedPrivilege(), "ZENRATEC_AuthorizedPrivilege");
                 var privilege = PathOf(privileges.Single(p => Data(p, "InstanceID").EndsWith("|" + initiator)), "InstanceID");
                 Assert.Equal(initiator, Data(Associated(new ZENRATEC_AuthorizedSubject(), privilege, "CIM_StorageHardwareID").Single(), "StorageID"));
@@ -97,6 +102,8 @@ namespace Zenratec.Jalbedor.Tests
                 Assert.Single(Associated(new ZENRATEC_ElementCapabilities(), system, "CIM_ProtocolControllerMaskingCapabilities"));
                 Assert.Single(Associated(new ZENRATEC_ElementSettingData(), system, "CIM_StorageClientSettingData"));
                 Assert.Single(Associated(new ZENRATEC_ElementSettingData(), PathOf(iscsiId, "InstanceID"), "CIM_StorageClientSettingData"));
+                foreach (var path in new[] { fc, iscsi })
+                    Assert.Equal(System, Data(Associated(new ZENRATEC_SystemDevice(), path, "CIM_ComputerSystem").Single(), "Name"));
                 var idService = Service(new ZENRATEC_StorageHardwareIDManagementService(), "ZENRATEC_StorageHardwareIDManagementService");
                 Assert.Contains(Associated(new ZENRATEC_ConcreteDependency(), idService, "CIM_StorageHardwareID"), h => Data(h, "StorageID") == initiator);
                 Assert.Contains(Enum(new ZENRATEC_ConcreteDependency(), "ZENRATEC_ConcreteDependency"),
