@@ -108,20 +108,18 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Single(JArray.Parse(associated.References(InstanceRequest(concreteCaps))));
         }
 
-        [Fact(Skip = "routers wait for 001, 007, 009 and 010")]
+        [Fact]
         public void SharedAssociationsHoldTheBlockElements()
         {
-            Func<string, SmisProviderImpl> router = name =>
-                (SmisProviderImpl)Activator.CreateInstance(typeof(SmisProviderImpl).Assembly.GetType("Zenratec.Jalbedor." + name, true));
             var system = CimPath("ZENRATEC_ComputerSystem", new JObject { ["Name"] = StringKey("ZENRATEC:" + Serial) });
 
-            var caps = JArray.Parse(router("ZENRATEC_ElementCapabilities").Associators(InstanceRequest(PoolPath("Concrete", "1"), "ZENRATEC_StorageCapabilities")));
+            var caps = JArray.Parse(new ZENRATEC_ElementCapabilities().Associators(InstanceRequest(PoolPath("Concrete", "1"), "ZENRATEC_StorageCapabilities")));
             Assert.Equal($"ZENRATEC:BlockServices.ConcreteStorageCapabilities:{Serial}:1", (string)Data(caps.Single(), "InstanceID"));
-            var service = JArray.Parse(router("ZENRATEC_HostedService").Associators(InstanceRequest(system, "ZENRATEC_StorageConfigurationService")));
+            var service = JArray.Parse(new ZENRATEC_HostedService().Associators(InstanceRequest(system, "ZENRATEC_StorageConfigurationService")));
             Assert.Equal("ZENRATEC:" + Serial, (string)Data(service.Single(), "Name"));
-            Assert.Contains(Enum(router("ZENRATEC_ElementSettingData"), "ZENRATEC_ElementSettingData"),
+            Assert.Contains(Enum(new ZENRATEC_ElementSettingData(), "ZENRATEC_ElementSettingData"),
                 e => (string)e["properties"]["ManagedElement"]["data"]["keys"]["DeviceID"]?["data"] == $"ZENRATEC:{Serial}:LUN1");
-            var volumeSystem = JArray.Parse(router("ZENRATEC_SystemDevice").Associators(InstanceRequest(VolumePath(1), "ZENRATEC_ComputerSystem")));
+            var volumeSystem = JArray.Parse(new ZENRATEC_SystemDevice().Associators(InstanceRequest(VolumePath(1), "ZENRATEC_ComputerSystem")));
             Assert.Equal("ZENRATEC:" + Serial, (string)Data(volumeSystem.Single(), "Name"));
         }
 

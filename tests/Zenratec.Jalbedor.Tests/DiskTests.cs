@@ -61,12 +61,10 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Equal("3", Prop(drive.Single(), "DiskType"));
         }
 
-        [Fact(Skip = "router waits for 001, 009 and 010")]
+        [Fact]
         public void DisksAndExtentsAreDevicesOfTheirSystem()
         {
-            // Loaded by name, as the CIM server does, so this compiles while the router waits.
-            var router = (SmisProviderImpl)System.Activator.CreateInstance(
-                typeof(SmisProviderImpl).Assembly.GetType("Zenratec.Jalbedor.ZENRATEC_SystemDevice"));
+            var router = new ZENRATEC_SystemDevice();
             var parts = Enum(router, "ZENRATEC_SystemDevice").Select(l => l["properties"]["PartComponent"]["data"])
                 .Where(p => (string)p["keys"]["SystemName"]["data"] == "ZENRATEC:" + Serial).ToList();
             Assert.Equal(6, parts.Count(p => (string)p["class_name"] == "ZENRATEC_DiskDrive"));

@@ -44,10 +44,10 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Empty(JArray.Parse(router.Associators(InstanceRequest(PathOf(ports[0], "CreationClassName", "DeviceID", "SystemCreationClassName", "SystemName")))));
         }
 
-        [Fact(Skip = "router waits for 010")]
+        [Fact]
         public void FcPortsAreDevicesOfTheirSystem()
         {
-            var router = (SmisProviderImpl)Activator.CreateInstance(typeof(SmisProviderImpl).Assembly.GetType("Zenratec.Jalbedor.ZENRATEC_SystemDevice", true));
+            var router = new ZENRATEC_SystemDevice();
             var devices = Enum(router, "ZENRATEC_SystemDevice")
                 .Where(a => (string)a["properties"]["PartComponent"]["data"]["class_name"] == "ZENRATEC_FCPort");
             Assert.Equal(new[] { "500000001f900001", "500000001f900002" },

@@ -70,27 +70,25 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Empty(JArray.Parse(member.Associators(InstanceRequest(link["properties"]["Member"]["data"]))));
         }
 
-        [Fact(Skip = "router waits for 004, 009 and 010")]
+        [Fact]
         public void SharedAssociationsHoldTheIscsiPorts()
         {
-            Func<string, SmisProviderImpl> router = name =>
-                (SmisProviderImpl)Activator.CreateInstance(typeof(SmisProviderImpl).Assembly.GetType("Zenratec.Jalbedor." + name, true));
             var iqns = Iqns();
             var endpoint = Enum(new ZENRATEC_iSCSIProtocolEndpoint()).First();
             var endpointPath = PathOf(endpoint, "CreationClassName", "Name", "SystemCreationClassName", "SystemName");
 
             // Each iSCSI endpoint is implemented by eth1 of its NAS.
-            var port = JArray.Parse(router("ZENRATEC_DeviceSAPImplementation").Associators(InstanceRequest(endpointPath))).Single();
+            var port = JArray.Parse(new ZENRATEC_DeviceSAPImplementation().Associators(InstanceRequest(endpointPath))).Single();
             Assert.Equal("eth1.0", Data(port, "DeviceID"));
-            var dependencies = JArray.Parse(router("ZENRATEC_ConcreteDependency").EnumInstances(ClassPath("ZENRATEC_ConcreteDependency")));
+            var dependencies = JArray.Parse(new ZENRATEC_ConcreteDependency().EnumInstances(ClassPath("ZENRATEC_ConcreteDependency")));
             Assert.Equal(iqns.Length, dependencies.Count(d => (string)d["properties"]["Dependent"]["data"]["class_name"] == "ZENRATEC_SystemSpecificCollection"));
 
             // The three iSCSI access points answer Associators (the FC one only enumerates).
-            var hosted = router("ZENRATEC_HostedAccessPoint");
+            var hosted = new ZENRATEC_HostedAccessPoint();
             Assert.Empty(JArray.Parse(hosted.Associators(InstanceRequest(endpointPath))));
             Assert.Empty(JArray.Parse(hosted.Associators(InstanceRequest(CimPath("ZENRATEC_ComputerSystem",
                 new JObject { ["Name"] = StringKey("ZENRATEC:ZN16A00001") })))));
-            var services = JArray.Parse(router("ZENRATEC_HostedService").Associators(InstanceRequest(CimPath("ZENRATEC_ComputerSystem",
+            var services = JArray.Parse(new ZENRATEC_HostedService().Associators(InstanceRequest(CimPath("ZENRATEC_ComputerSystem",
                 new JObject { ["Name"] = StringKey("ZENRATEC:ZN16A00001") }), "ZENRATEC_iSCSIConfigurationService")));
             Assert.Single(services);
         }
