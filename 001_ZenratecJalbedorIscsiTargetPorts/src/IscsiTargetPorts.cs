@@ -218,11 +218,14 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);
                 IList<NetworkInterface> networkInterfaceList = lorvito.GetNetworkInfo();
+                IDictionary<string, bool> isciServiceBinding = GetIscsiServiceBinding(lorvito);
 
                 foreach (NetworkInterface networkInterface in networkInterfaceList)
                 {
-                    // Only connected, non-management interfaces are returned for a TCP endpoint.
-                    if (networkInterface.IsConnected && !networkInterface.IsManagementPort)
+                    // Only connected, non-management interfaces that carry the iSCSI service are
+                    // returned for a TCP endpoint, as in EnumInstances.
+                    if (networkInterface.IsConnected && !networkInterface.IsManagementPort
+                        && isciServiceBinding.TryGetValue(networkInterface.Name, out bool isBindingToIscsi) && isBindingToIscsi)
                     {
                         instances.Add(new IPProtocolEndpoint(nasInfo, networkInterface).GetInstance());
                     }

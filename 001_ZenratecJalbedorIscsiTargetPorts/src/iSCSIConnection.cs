@@ -13,7 +13,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             this.ClassName = "ZENRATEC_iSCSIConnection";
             this.InstanceID = "ZENRATEC:IscsiTargetPorts.iSCSIConnection:" + nas.SerialNumber;
 
-            this.ActiveiSCSIVersion = true;
+            this.ActiveiSCSIVersion = (byte)0;
             this.AuthenticationMethodUsed = AuthenticationMethodUsedValue.NoAuthentication;
             this.ConnectionID = (uint)1;
             this.DataDigestMethod = (ushort)3;

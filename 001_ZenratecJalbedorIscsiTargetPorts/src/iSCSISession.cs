@@ -9,9 +9,8 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         public iSCSISession(NasInfo nas, string targetIqn)
         {
             ClassName = "ZENRATEC_iSCSISession";
-            // The key is built from the serial number only, so every IQN on the same device yields
-            // the same InstanceID.
-            InstanceID = "ZENRATEC:IscsiTargetPorts.iSCSISession:" + nas.SerialNumber;
+            // The key holds the serial number and the target IQN, one session per IQN.
+            InstanceID = "ZENRATEC:IscsiTargetPorts.iSCSISession:" + nas.SerialNumber + ":" + targetIqn;
 
             CurrentConnections = 1;
             DataPDUInOrder = true;

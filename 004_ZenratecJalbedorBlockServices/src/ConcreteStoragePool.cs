@@ -88,13 +88,14 @@ namespace Zenratec.Jalbedor.BlockServices
         // OperationalStatus
         private ushort GetOperationalStatus(PoolInfo pool)
         {
-            // Ready and Warning map to OK, Offline maps to non-recoverable, and every other status
-            // maps to unknown.
+            // Ready maps to OK, Warning to degraded, Offline to non-recoverable, and every other
+            // status maps to unknown.
             switch (pool.Status)
             {
                 case PoolStatus.Types.Value.Ready:
-                case PoolStatus.Types.Value.Warning:
                     return 2; // OK
+                case PoolStatus.Types.Value.Warning:
+                    return 3; // degraded
                 case PoolStatus.Types.Value.Offline:
                     return 7; // non-recoverable error
                 default:

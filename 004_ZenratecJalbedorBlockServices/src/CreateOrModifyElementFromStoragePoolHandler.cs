@@ -51,7 +51,8 @@ namespace Zenratec.Jalbedor.BlockServices
             double                  capacityGiB     = (ulong)input["Size"] / Math.Pow(1024, 3);
             bool                    isThinProvision = IsThinProvision((ushort)input["ElementType"]);
             CimObjectPath           poolPath        = (CimObjectPath)input["InPool"];
-            ConcreteStoragePool.ParseInstanceID(in poolPath, out _, out string poolId);
+            ConcreteStoragePool.ParseInstanceID(in poolPath, out string serialNumber, out string poolId);
+            NasInfo                 nas             = NasUtil.GetNasInfo(serialNumber);
 
             // invoke LORVITO to create logical unit in the specified pool
             var                     client          = LorvitoClients.Get(nas);
@@ -74,7 +75,8 @@ namespace Zenratec.Jalbedor.BlockServices
 
             // prepare input data
             CimObjectPath           volumePath      = (CimObjectPath)input["TheElement"];
-            StorageVolume.ParseDeviceID(in volumePath, out _, out uint lunId);
+            StorageVolume.ParseDeviceID(in volumePath, out string serialNumber, out uint lunId);
+            NasInfo                 nas             = NasUtil.GetNasInfo(serialNumber);
             // The new size is in bytes and is truncated to whole GiB the same way as on create.
             double                  capacityGiB     = (ulong)input["Size"] / Math.Pow(1024, 3);
 

@@ -18,9 +18,9 @@ namespace Zenratec.Jalbedor.BlockServices
         {
             // locate the Pool object under the context of LORVITO
             CimObjectPath poolPath = (CimObjectPath)input["Pool"];
-            // Only the pool id is used; the NAS unit is taken from this handler, not from the pool
-            // path.
-            ConcreteStoragePool.ParseInstanceID(in poolPath, out _, out string poolId);
+            // The pool is deleted on the NAS unit that the pool path names.
+            ConcreteStoragePool.ParseInstanceID(in poolPath, out string serialNumber, out string poolId);
+            NasInfo nas = NasUtil.GetNasInfo(serialNumber);
 
             // invoke LORVITO to delete the pool
             var client = LorvitoClients.Get(nas);

@@ -18,9 +18,9 @@ namespace Zenratec.Jalbedor.BlockServices
         {
             // parse the logical unit device ID
             CimObjectPath volumePath = (CimObjectPath)input["TheElement"];
-            // The NAS unit encoded in the volume path is ignored; the LUN is deleted on this
-            // handler's NAS.
-            StorageVolume.ParseDeviceID(in volumePath, out _, out uint lunId);
+            // The LUN is deleted on the NAS unit that the volume path names.
+            StorageVolume.ParseDeviceID(in volumePath, out string serialNumber, out uint lunId);
+            NasInfo nas = NasUtil.GetNasInfo(serialNumber);
             
             // invoke LORVITO to delete the logical unit
             var client = LorvitoClients.Get(nas);

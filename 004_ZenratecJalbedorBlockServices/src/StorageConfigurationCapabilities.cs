@@ -33,9 +33,9 @@ namespace Zenratec.Jalbedor.BlockServices
             SupportedStoragePoolFeatures     = new System.Collections.Generic.List<ushort>{
                 SupportedStoragePoolFeaturesValue.InExtents
             };
-            // These are listed as synchronous even though the handlers return
-            // ReturnedWhenJobStarted with a job reference.
-            SupportedSynchronousActions      = new System.Collections.Generic.List<ushort>{
+            // These are asynchronous: the handlers return ReturnedWhenJobStarted with a job
+            // reference. Both action properties share one value map.
+            SupportedAsynchronousActions     = new System.Collections.Generic.List<ushort>{
                 SupportedSynchronousActionsValue.StoragePoolCreation, 
                 SupportedSynchronousActionsValue.StorageElementCreation, 
                 SupportedSynchronousActionsValue.StorageElementModification, 

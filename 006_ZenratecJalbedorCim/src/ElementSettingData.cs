@@ -101,8 +101,8 @@ namespace Zenratec.Jalbedor.Cim
         public static class IsPendingValue
         {
             public const ushort Unknown = 0;
-            public const ushort IsPending = 2;
-            public const ushort IsNotPending = 3;
+            public const ushort IsPending = 1;
+            public const ushort IsNotPending = 2;
         }
         #endregion
     }

@@ -9,7 +9,7 @@ namespace Zenratec.Jalbedor.Cim
     public class iSCSIConnection : NetworkPipe
     {
         #region Properties
-        public bool? ActiveiSCSIVersion { get; set; }
+        public byte? ActiveiSCSIVersion { get; set; }
         /// <summary>
         /// Use AuthenticationMethodUsedValue, where CHAP is 4; in the connection settings CHAP is
         /// 5, so the two sets cannot be swapped.

@@ -24,9 +24,17 @@ namespace Zenratec.Jalbedor.DiskDriveLite
                 var enclosure = LorvitoClients.Get(nas).GetEnclosureInfo();
                 foreach (var disk in enclosure.DiskInfo)
                 {
-                    // This throws when a disk is neither creatable, SSD, spare nor a RAID member,
-                    // which aborts the whole enumeration.
-                    var primordialType = this.GetPrimordialStoragePoolType(enclosure, disk);
+                    // A disk that is neither creatable, SSD, spare nor a RAID member, such as a
+                    // failed one, belongs to no primordial pool and is skipped.
+                    PrimordialStoragePool.Type primordialType;
+                    try
+                    {
+                        primordialType = this.GetPrimordialStoragePoolType(enclosure, disk);
+                    }
+                    catch (ProviderException)
+                    {
+                        continue;
+                    }
                     // Only the Free and Data types yield an association;
                     // SSD cache and spare disks are skipped.
                     if (primordialType != PrimordialStoragePool.Type.Free &&

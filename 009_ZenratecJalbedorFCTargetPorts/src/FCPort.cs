@@ -71,7 +71,7 @@ namespace Zenratec.Jalbedor.FCTargetPorts
             10 => 10518750000UL,
             16 => 14025000000UL,
             20 => 21037500000UL,
-            32 => 28500000000UL,
+            32 => 28050000000UL,
             _ => 0UL,
         };
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Zenratec.Jalbedor.Array;
 using Zenratec.Jalbedor.Cim;
@@ -57,7 +58,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping
     {
       if (lunNaaList.Count != 1) Log.Warn("'LUNames' should contain exactly one element.");
 
-      var naa = lunNaaList[0];
+      var naa = lunNaaList.FirstOrDefault();
       foreach (var lun in LorvitoClients.Get(nas).GetLunList()) {
         if (!lun.Naa.Equals(naa)) continue;
         // A locked LUN is reported instead of returned, so callers never act on it.

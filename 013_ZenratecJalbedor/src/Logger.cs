@@ -23,10 +23,11 @@ namespace Zenratec.Jalbedor
             patternLayout.ConversionPattern = "%date (%thread) [%level] %logger - %message%newline";
             patternLayout.ActivateOptions();
 
-            // The ProgramData value under the product key decides where the logs folder goes.
+            // The ProgramData value under the product key decides where the logs folder goes;
+            // without the key, the folder lies in the application's base directory.
             var programData = Registry.GetValue(
                 "HKEY_LOCAL_MACHINE\\SOFTWARE\\ZENRATEC\\JALBEDOR", "ProgramData", "")
-                as string;
+                as string ?? "";
 
             // The trailing separator makes File a folder, so the date pattern supplies the whole
             // file name.

@@ -1,12 +1,15 @@
 // Stand-in of one NAS device behind the Lorvito server: its state lives in memory, seeded with a
 // small inventory, and every answer is computed from that state and the request.
 // Seed: six disks in enclosure 1 (slots 1-3 build pool "1" as RAID 5, slots 4-5 are free, slot 6
-// is an SSD cache disk), LUN 1 (100 GiB, thick) in pool 1, three network interfaces (eth0
-// management, eth1 data, eth2 unplugged), the iSCSI portal on 3260 and, on a device at an even
-// port, the FC feature with two FC ports (a device at an odd port, like the sample's 8081, has no
-// FC). A created or resized LUN and a created pool report Processing/Creating on the first two
-// reads that return them (GetLunInfo, GetLunList, GetPoolList), then Ready. An unknown pool, LUN,
-// target, group or port answers the matching ..._NOT_EXIST code.
+// is an SSD cache disk), LUN 1 (100 GiB, thick) in pool 1, four network interfaces (eth0
+// management, eth1 data, eth2 unplugged, eth3 data without the iSCSI service), the iSCSI portal on
+// 3260 and, on a device at an even port, the FC feature with two FC ports, two initiators logged in
+// at the first. A device at an odd port, like the sample's 8081, has no FC but two controllers
+// (each target has an IQN on SCA and on SCB); its disk 3 reports a health warning, so pool 1 is in
+// Warning, and a failed disk sits in slot 7. A created or resized LUN and a created pool report
+// Processing/Creating on the first two reads that return them (GetLunInfo, GetLunList,
+// GetPoolList), then Ready. An unknown pool, LUN, target, group or port answers the matching
+// ..._NOT_EXIST code.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -71,15 +74,15 @@ namespace LorvitoServer
             this.ip = ip;
             this.port = port;
             hasFc = port % 2 == 0;
-            for (uint slot = 1; slot <= 6; slot++)
+            for (uint slot = 1; slot <= (hasFc ? 6 : 7); slot++)
             {
-                bool ssd = slot == 6;
+                bool ssd = slot == 6, failed = slot == 7;
                 disks.Add(new DiskInfo
                 {
                     Number = string.Format("0001:{0:x4}", slot),
                     Capacity = ssd ? 480103981056UL : 4000787030016UL,
-                    Health = DiskHealth.Types.Value.HealthGood,
-                    Status = DiskStatus.Types.Value.Good,
+                    Health = failed ? DiskHealth.Types.Value.HealthBad : !hasFc && slot == 3 ? DiskHealth.Types.Value.HealthWarning : DiskHealth.Types.Value.HealthGood,
+                    Status = failed ? DiskStatus.Types.Value.Error : DiskStatus.Types.Value.Good,
                     IsSsd = ssd,
                     BusInterface = slot <= 3 ? "SAS" : "SATA",
                     Rpm = ssd ? 0u : 7200u,
@@ -95,9 +98,10 @@ namespace LorvitoServer
             nics.Add(Nic(1, "eth0", ip, true, true));
             nics.Add(Nic(2, "eth1", "192.168.10.11", true, false));
             nics.Add(Nic(3, "eth2", "192.168.20.11", false, false));
+            nics.Add(Nic(4, "eth3", "192.168.30.11", true, false));
             if (hasFc)
             {
-                fcPorts.Add(new FcPort { Number = 1, Wwpn = Wwpn(1), Status = FcPortStatus.Types.Value.Connected, Speed = 16, Controller = "SCA", Initiator = { "21:00:00:00:00:01:00:01" } });
+                fcPorts.Add(new FcPort { Number = 1, Wwpn = Wwpn(1), Status = FcPortStatus.Types.Value.Connected, Speed = 16, Controller = "SCA", Initiator = { "21:00:00:00:00:01:00:01", "21:00:00:00:00:01:00:02" } });
                 fcPorts.Add(new FcPort { Number = 2, Wwpn = Wwpn(2), Status = FcPortStatus.Types.Value.Disconnected, Speed = 16, Controller = "SCA" });
             }
         }
@@ -168,7 +172,9 @@ namespace LorvitoServer
 
         private PoolInfo ToInfo(Pool pool, bool read)
         {
-            var status = pool.PendingReads > 0 ? PoolStatus.Types.Value.Creating : PoolStatus.Types.Value.Ready;
+            var status = pool.PendingReads > 0 ? PoolStatus.Types.Value.Creating
+                : pool.Raid.PhysicalDisk.Any(d => disks.First(x => x.Number == d).Health != DiskHealth.Types.Value.HealthGood) ? PoolStatus.Types.Value.Warning
+                : PoolStatus.Types.Value.Ready;
             if (read && pool.PendingReads > 0)
                 pool.PendingReads--;
             return new PoolInfo { Id = pool.Id, Name = pool.Name, Capacity = Capacity(pool), FreeSize = FreeSize(pool), Status = status, RaidInfo = { pool.Raid.Clone() } };
@@ -282,7 +288,7 @@ namespace LorvitoServer
         }
 
         private bool IsCreatable(DiskInfo disk) =>
-            !disk.IsSsd && !disk.IsGlobalSpare && !pools.Any(p => p.Raid.PhysicalDisk.Contains(disk.Number));
+            !disk.IsSsd && !disk.IsGlobalSpare && disk.Status == DiskStatus.Types.Value.Good && !pools.Any(p => p.Raid.PhysicalDisk.Contains(disk.Number));
 
         public GetEnclosureInfoResponse GetEnclosureInfo()
         {
@@ -378,6 +384,11 @@ namespace LorvitoServer
                 Interfaces = string.Join(",", nics.Select(n => n.Name)),
             };
             target.Acl = new TargetAcl { TargetIndex = target.Index };
+            if (!hasFc)
+            {
+                string other = controller == "SCB" ? "SCA" : "SCB";
+                target.Iqn.Add(other, string.Format("{0}.{1}", iqn, other.ToLowerInvariant()));
+            }
             targets.Add(target);
             return new CreateTargetResponse { Target = target.Clone() };
         }
@@ -512,7 +523,7 @@ namespace LorvitoServer
         {
             var service = new NetworkService { Name = "iSCSI Service" };
             foreach (var nic in nics)
-                service.NetworkInterface.Add(nic.Name, true);
+                service.NetworkInterface.Add(nic.Name, nic.Name != "eth3");
             return new GetServiceBindingInfoResponse { ServiceBinding = new ServiceBindingInfo { Enabled = true, NetworkService = { service } } };
         }
 

@@ -10,7 +10,7 @@ namespace Zenratec.Jalbedor.Tests
     [Collection("Provider")]
     public class BlockServicesTests
     {
-        private const string Serial = "ZN16A00001";
+        private const string Serial = "ZN16A00001", OtherSerial = "ZN08B00002";
         private const ulong GiB = 1UL << 30;
         private const int String = 0x1600, StringArray = 0x3600, Uint16 = 0x90, Uint64 = 0xb0, Ref = 0x1100;
 
@@ -23,7 +23,7 @@ namespace Zenratec.Jalbedor.Tests
         private static JObject ServicePath() => CimPath("ZENRATEC_StorageConfigurationService", new JObject {
             ["CreationClassName"] = StringKey("BlockServices.StorageConfigurationService"), ["Name"] = StringKey("ZENRATEC:" + Serial),
             ["SystemCreationClassName"] = StringKey("Array.StorageSystem"), ["SystemName"] = StringKey("ZENRATEC:" + Serial) });
-        private static JObject PoolPath(string kind, string id) => CimPath("ZENRATEC_StoragePool", Key($"ZENRATEC:BlockServices.{kind}StoragePool:{Serial}:{id}"));
+        private static JObject PoolPath(string kind, string id, string serial = Serial) => CimPath("ZENRATEC_StoragePool", Key($"ZENRATEC:BlockServices.{kind}StoragePool:{serial}:{id}"));
         private static JObject VolumePath(uint lun) => CimPath("ZENRATEC_StorageVolume", new JObject {
             ["CreationClassName"] = StringKey("BlockServices.StorageVolume"), ["DeviceID"] = StringKey($"ZENRATEC:{Serial}:LUN{lun}"),
             ["SystemCreationClassName"] = StringKey("Array.StorageSystem"), ["SystemName"] = StringKey("ZENRATEC:" + Serial) });
@@ -59,6 +59,9 @@ namespace Zenratec.Jalbedor.Tests
             var pool1 = JObject.Parse(pools.GetInstance(InstanceRequest(PoolPath("Concrete", "1"))));
             Assert.Equal("Pool1", (string)Data(pool1, "ElementName"));
             Assert.Equal(new[] { 2 }, Data(pool1, "OperationalStatus").Select(s => (int)s));  // a ready pool is OK
+            // On the NAS at 8081 a disk of pool 1 warns, so the pool is in Warning: degraded.
+            var warning = JObject.Parse(pools.GetInstance(InstanceRequest(PoolPath("Concrete", "1", OtherSerial))));
+            Assert.Equal(new[] { 3 }, Data(warning, "OperationalStatus").Select(s => (int)s));
             Assert.Equal("Free", (string)Data(JObject.Parse(pools.GetInstance(InstanceRequest(PoolPath("Primordial", "Free")))), "ElementName"));
             var range = Invoke(pools, PoolPath("Concrete", "1"), "GetSupportedSizeRange");
             Assert.Equal(0, (int)range["return"]);
@@ -187,6 +190,16 @@ namespace Zenratec.Jalbedor.Tests
             }
             var gone = Assert.Throws<ProviderException>(() => volumes.GetInstance(InstanceRequest(volume)));
             Assert.Equal(CimStatus.NotFound, gone.Status);
+
+            // A pool or volume path names its NAS: a volume made through this service in the other NAS's pool is made and returned there.
+            var other = Invoke(service, ServicePath(), "CreateOrModifyElementFromStoragePool", Arg("ElementName", String, "BlockTestOther"),
+                Arg("Size", Uint64, GiB), Arg("ElementType", Uint16, 2), Arg("InPool", Ref, PoolPath("Concrete", "1", OtherSerial)));
+            var otherVolume = Out(other, "TheElement");
+            Assert.StartsWith($"ZENRATEC:{OtherSerial}:LUN", (string)otherVolume["keys"]["DeviceID"]["data"]);
+            Follow(Out(other, "Job"));
+            Assert.Equal(4096, (int)Invoke(service, ServicePath(), "ReturnToStoragePool", Arg("TheElement", Ref, otherVolume))["return"]);
+            Assert.Equal(CimStatus.NotFound, Assert.Throws<ProviderException>(() => volumes.GetInstance(InstanceRequest(otherVolume))).Status);
+            Assert.Equal(2, Enum(volumes, "ZENRATEC_StorageVolume").Count(v => (string)Data(v, "ElementName") == "LUN1"));
         }
 
         [Fact]

@@ -45,16 +45,17 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Equal("[2]", Prop(member, "ExtentStatus"));
             Assert.Equal((4000787030016UL / 512).ToString(), Prop(member, "NumberOfBlocks"));
 
-            Assert.Equal(12, Enum(new ZENRATEC_Realizes(), "ZENRATEC_Realizes").Count);
-            Assert.Equal(12, Enum(new ZENRATEC_ElementSoftwareIdentity(), "ZENRATEC_ElementSoftwareIdentity").Count);
-            Assert.Equal(12, Enum(new ZENRATEC_MediaPresent(), "ZENRATEC_MediaPresent").Count);
+            // Six disks on this NAS and seven, one failed, on the other.
+            Assert.Equal(13, Enum(new ZENRATEC_Realizes(), "ZENRATEC_Realizes").Count);
+            Assert.Equal(13, Enum(new ZENRATEC_ElementSoftwareIdentity(), "ZENRATEC_ElementSoftwareIdentity").Count);
+            Assert.Equal(13, Enum(new ZENRATEC_MediaPresent(), "ZENRATEC_MediaPresent").Count);
             // Chassis and NAS firmware beside the disks' packages and firmware.
             var packages = Enum(new ZENRATEC_PhysicalPackage(), "ZENRATEC_PhysicalPackage");
-            Assert.Equal(14, packages.Count);
+            Assert.Equal(15, packages.Count);
             Assert.Contains(packages, p => (string)p["properties"]["Tag"]["data"] == $"ZENRATEC:{Serial}:DISK0001:0006"
                 && (string)p["properties"]["Model"]["data"] == "SSD-480");
             var software = Enum(new ZENRATEC_SoftwareIdentity(), "ZENRATEC_SoftwareIdentity");
-            Assert.Equal(14, software.Count);
+            Assert.Equal(15, software.Count);
             Assert.Contains(software, s => (string)s["properties"]["VersionString"]["data"] == "4.3.6");
 
             var drive = JArray.Parse(new ZENRATEC_MediaPresent().Associators(InstanceRequest(ExtentPath(Serial, "0001:0006"))));
@@ -83,6 +84,8 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Contains(links, l => Group(l) == $"ZENRATEC:BlockServices.PrimordialStoragePool:{Serial}:Data" && Part(l) == Extent("0001:0001"));
             Assert.Contains(links, l => Group(l) == $"ZENRATEC:BlockServices.ConcreteStoragePool:{Serial}:1" && Part(l) == Extent("0001:0001"));
             Assert.DoesNotContain(links, l => Part(l) == Extent("0001:0006"));
+            // The failed disk in slot 7 of the NAS at 8081 belongs to no pool.
+            Assert.DoesNotContain(links, l => Part(l) == "ZENRATEC:ZN08B00002:StorageExtent0001:0007");
 
             JArray Associators(JObject path, string resultClass = null) => JArray.Parse(router.Associators(InstanceRequest(path, resultClass)));
             Assert.Equal(new[] { "PrimordialStoragePool2", "1" },

@@ -26,14 +26,20 @@ namespace Zenratec.Jalbedor.Tests
             Assert.NotEmpty(iqns);
             Assert.Equal(iqns.Select(i => i + ",t,0x0001").OrderBy(n => n),
                 Enum(new ZENRATEC_iSCSIProtocolEndpoint()).Select(e => Data(e, "Name")).OrderBy(n => n));
-            Assert.Equal(iqns.OrderBy(n => n), Enum(new ZENRATEC_iSCSISession()).Select(s => Data(s, "EndPointName")).OrderBy(n => n));
+            var sessions = Enum(new ZENRATEC_iSCSISession());
+            Assert.Equal(iqns.OrderBy(n => n), sessions.Select(s => Data(s, "EndPointName")).OrderBy(n => n));
+            // The NAS at 8081 has two controllers, so each of its targets has two IQNs; every session has its own key.
+            Assert.Equal(iqns.Length, sessions.Select(s => Data(s, "InstanceID")).Distinct().Count());
 
-            // Per NAS: the portal's TCP endpoint, and only the connected data port eth1 (eth0 manages, eth2 is unplugged).
+            // Per NAS: the portal's TCP endpoint, and the connected data ports eth1 and eth3 (eth0 manages, eth2 is unplugged).
             Assert.Equal(new[] { "TCP:3260", "TCP:3260" }, Enum(new ZENRATEC_TCPProtocolEndpoint()).Select(e => Data(e, "Name")));
-            Assert.Equal(new[] { "IP:eth1:192.168.10.11", "IP:eth1:192.168.10.11" }, Enum(new ZENRATEC_IPProtocolEndpoint()).Select(e => Data(e, "Name")));
+            Assert.Equal(new[] { "IP:eth1:192.168.10.11", "IP:eth3:192.168.30.11", "IP:eth1:192.168.10.11", "IP:eth3:192.168.30.11" },
+                Enum(new ZENRATEC_IPProtocolEndpoint()).Select(e => Data(e, "Name")));
             var ports = Enum(new ZENRATEC_EthernetPort());
-            Assert.Equal(new[] { "eth1.0", "eth1.0" }, ports.Select(p => Data(p, "DeviceID")));
-            Assert.Equal(new[] { "ZENRATEC:ZN16A00001", "ZENRATEC:ZN08B00002" }, ports.Select(p => Data(p, "SystemName")));
+            Assert.Equal(new[] { "eth1.0", "eth3.0", "eth1.0", "eth3.0" }, ports.Select(p => Data(p, "DeviceID")));
+            Assert.Equal(new[] { "ZENRATEC:ZN16A00001", "ZENRATEC:ZN16A00001", "ZENRATEC:ZN08B00002", "ZENRATEC:ZN08B00002" }, ports.Select(p => Data(p, "SystemName")));
+            // The connection reports the iSCSI version the capabilities support, 0.
+            Assert.Equal(0, (int)Enum(new ZENRATEC_iSCSIConnection()).First()["properties"]["ActiveiSCSIVersion"]["data"]);
 
             // One of each fixed object per NAS.
             foreach (SmisProviderImpl router in new SmisProviderImpl[] { new ZENRATEC_SystemSpecificCollection(), new ZENRATEC_iSCSIConnection(),
@@ -58,6 +64,7 @@ namespace Zenratec.Jalbedor.Tests
             var tcp = JArray.Parse(router.Associators(InstanceRequest(endpointPath))).Single();
             Assert.Equal("ZENRATEC:ZN08B00002", Data(tcp, "SystemName"));
             var tcpPath = PathOf(tcp, "CreationClassName", "Name", "SystemCreationClassName", "SystemName");
+            // eth3 does not carry the iSCSI service, so only eth1 binds to the portal.
             var ip = JArray.Parse(router.Associators(InstanceRequest(tcpPath, "CIM_IPProtocolEndpoint"))).Single();
             Assert.Equal("IP:eth1:192.168.10.11", Data(ip, "Name"));
             // A result class that cannot hold the far end gives nothing.
@@ -77,9 +84,9 @@ namespace Zenratec.Jalbedor.Tests
             var endpoint = Enum(new ZENRATEC_iSCSIProtocolEndpoint()).First();
             var endpointPath = PathOf(endpoint, "CreationClassName", "Name", "SystemCreationClassName", "SystemName");
 
-            // Each iSCSI endpoint is implemented by eth1 of its NAS.
-            var port = JArray.Parse(new ZENRATEC_DeviceSAPImplementation().Associators(InstanceRequest(endpointPath))).Single();
-            Assert.Equal("eth1.0", Data(port, "DeviceID"));
+            // Each iSCSI endpoint is implemented by the connected data ports of its NAS.
+            var ports = JArray.Parse(new ZENRATEC_DeviceSAPImplementation().Associators(InstanceRequest(endpointPath)));
+            Assert.Equal(new[] { "eth1.0", "eth3.0" }, ports.Select(p => Data(p, "DeviceID")));
             var dependencies = JArray.Parse(new ZENRATEC_ConcreteDependency().EnumInstances(ClassPath("ZENRATEC_ConcreteDependency")));
             Assert.Equal(iqns.Length, dependencies.Count(d => (string)d["properties"]["Dependent"]["data"]["class_name"] == "ZENRATEC_SystemSpecificCollection"));
 

@@ -21,8 +21,8 @@ namespace Zenratec.Jalbedor.Tests
         private static List<JToken> Associated(SmisProviderImpl router, JToken path, string resultClass) =>
             JArray.Parse(router.Associators(InstanceRequest(path, resultClass))).ToList();
 
-        private static JObject Service(SmisProviderImpl router, string className) =>
-            PathOf(Enum(router, className).Single(s => Data(s, "SystemName") == System), ServiceKeys);
+        private static JObject Service(SmisProviderImpl router, string className, string system = System) =>
+            PathOf(Enum(router, className).Single(s => Data(s, "SystemName") == system), ServiceKeys);
 
         private static JObject Array(int type, IEnumerable<JToken> items) => new JObject { ["type"] = type | 0x2000, ["data"] = new JArray(items) };
 
@@ -34,10 +34,13 @@ namespace Zenratec.Jalbedor.Tests
             }.ToString()));
 
         /// <summary>ExposePaths or HidePaths of LUN1 on the given controllers; returns the call's response.</summary>
-        private static JObject Paths(string method, string naa, JToken[] controllers, params string[] initiators)
+        private static JObject Paths(string method, string naa, JToken[] controllers, params string[] initiators) =>
+            PathsOn(System, method, naa, controllers, initiators);
+
+        private static JObject PathsOn(string system, string method, string naa, JToken[] controllers, params string[] initiators)
         {
             var router = new ZENRATEC_ControllerConfigurationService();
-            return Invoke(router, Service(router, "ZENRATEC_ControllerConfigurationService"), method,
+            return Invoke(router, Service(router, "ZENRATEC_ControllerConfigurationService", system), method,
                 ("LUNames", Array(0x1600, new[] { new JValue(naa) })),
                 ("InitiatorPortIDs", Array(0x1600, initiators.Select(i => new JValue(i)))),
                 ("ProtocolControllers", Array(0x1100, controllers)));
@@ -46,12 +49,16 @@ namespace Zenratec.Jalbedor.Tests
         private static JArray OutControllers(JObject response) =>
             (JArray)response["out_args"].Single(a => (string)a["name"] == "ProtocolControllers")["data"]["data"];
 
-        private static JToken Lun1() =>
-            Enum(new ZENRATEC_StorageVolume(), "ZENRATEC_StorageVolume").Single(v => Data(v, "SystemName") == System && Data(v, "ElementName") == "LUN1");
+        private static JToken Lun1(string system = System) =>
+            Enum(new ZENRATEC_StorageVolume(), "ZENRATEC_StorageVolume").Single(v => Data(v, "SystemName") == system && Data(v, "ElementName") == "LUN1");
 
-        private static JObject FcController() =>
-            PathOf(Enum(new ZENRATEC_SCSIProtocolController(), "ZENRATEC_SCSIProtocolController")
-                .First(c => Data(c, "CreationClassName") == "MaskingAndMapping.FC.SCSIProtocolController" && Data(c, "SystemName") == System), DeviceKeys);
+        /// <summary>The FC controllers of this NAS: both of its initiators log in at port 1.</summary>
+        private static List<JObject> FcControllers() =>
+            Enum(new ZENRATEC_SCSIProtocolController(), "ZENRATEC_SCSIProtocolController")
+                .Where(c => Data(c, "CreationClassName") == "MaskingAndMapping.FC.SCSIProtocolController" && Data(c, "SystemName") == System)
+                .Select(c => PathOf(c, DeviceKeys)).ToList();
+
+        private static JObject FcController() => FcControllers()[0];
 
         private static IEnumerable<string> VolumesOf(JToken controller) =>
             Associated(new ZENRATEC_ProtocolControllerForUnit(), controller, "CIM_StorageVolume").Select(v => Data(v, "DeviceID"));
@@ -134,11 +141,47 @@ namespace Zenratec.Jalbedor.Tests
             Assert.Equal(new[] { volume }, VolumesOf(iscsi));
             Paths("HidePaths", naa, new JToken[] { iscsi });
 
-            var fc = FcController();
-            Assert.Equal(0, (int)Paths("ExposePaths", naa, new JToken[] { fc })["return"]);
-            Assert.Equal(new[] { volume }, VolumesOf(fc));
-            Assert.Equal(0, (int)Paths("HidePaths", naa, new JToken[] { fc })["return"]);
-            Assert.Empty(VolumesOf(fc));
+            // Two initiators reach LUN1 through port 1: hiding one keeps the other's path, hiding both unmaps it.
+            var fcs = FcControllers();
+            Assert.Equal(2, fcs.Count);
+            foreach (var fc in fcs)
+                Assert.Equal(0, (int)Paths("ExposePaths", naa, new JToken[] { fc })["return"]);
+            Assert.Equal(new[] { volume }, VolumesOf(fcs[1]));
+            Assert.Equal(0, (int)Paths("HidePaths", naa, new JToken[] { fcs[0] })["return"]);
+            Assert.Equal(new[] { volume }, VolumesOf(fcs[1]));
+            Assert.Equal(0, (int)Paths("HidePaths", naa, new JToken[] { fcs[1] })["return"]);
+            Assert.Empty(VolumesOf(fcs[1]));
+        }
+
+        [Fact]
+        public void EachIqnOfATwoControllerTargetHasItsOwnController()
+        {
+            // On the NAS at 8081 a target has an IQN on SCA and one on SCB, so an exposed initiator has two controllers.
+            const string other = "ZENRATEC:ZN08B00002", initiator = "iqn.1991-05.com.microsoft:masking-dual";
+            string naa = Data(Lun1(other), "Name");
+            var main = OutControllers(PathsOn(other, "ExposePaths", naa, new JToken[0], initiator)).Single();
+            try
+            {
+                var controllers = Enum(new ZENRATEC_SCSIProtocolController(), "ZENRATEC_SCSIProtocolController")
+                    .Where(c => Data(c, "DeviceID").EndsWith("|" + initiator)).Select(c => PathOf(c, DeviceKeys)).ToList();
+                Assert.Equal(2, controllers.Count);
+                var devices = Enum(new ZENRATEC_SystemDevice(), "ZENRATEC_SystemDevice").Select(l => (string)l["properties"]["PartComponent"]["data"]["keys"]["DeviceID"]?["data"]);
+                var sap = new ZENRATEC_SAPAvailableForElement();
+                foreach (var controller in controllers)
+                {
+                    string iqn = ((string)controller["keys"]["DeviceID"]["data"]).Split('|')[0];
+                    Assert.Contains((string)controller["keys"]["DeviceID"]["data"], devices);
+                    // The endpoint of the controller's IQN, and back from it only that controller.
+                    var endpoint = Associated(sap, controller, "CIM_ProtocolEndpoint").Single();
+                    Assert.Equal(iqn + ",t,0x0001", Data(endpoint, "Name"));
+                    var back = Associated(sap, PathOf(endpoint, "CreationClassName", "Name", "SystemCreationClassName", "SystemName"), "CIM_SCSIProtocolController");
+                    Assert.Equal((string)controller["keys"]["DeviceID"]["data"], Data(back.Single(), "DeviceID"));
+                }
+            }
+            finally
+            {
+                PathsOn(other, "HidePaths", naa, new JToken[] { main });
+            }
         }
 
         private static JObject CreateHardwareId(ushort idType, string storageId)

@@ -4,6 +4,7 @@ using Zenratec.Lorvito.Plugin.fc.Proto;
 using Zenratec.Lorvito.Plugin.Storage.Proto;
 using Zenratec.Jalbedor.Cim;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Zenratec.Jalbedor.MaskingAndMapping.FC
 {
@@ -52,9 +53,11 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
             }
             else
             {
-                // The target port is dropped from the group while the remaining initiators keep
-                // the LUN.
-                lorvito.RemoveFcPortFromGroup(groupIndex, targetWwpn);
+                // The remaining initiators keep the LUN; the target port leaves the group only
+                // when none of them is logged in through it.
+                var acl = lorvito.GetFcLunInfo(lun.Index).Acl;
+                if (!lorvito.GetFcPortInfo(targetWwpn).Initiator.Any(acl.Contains))
+                    lorvito.RemoveFcPortFromGroup(groupIndex, targetWwpn);
                 lorvito.EnableFcLun(lun.Index, groupIndex);
             }
 

@@ -64,12 +64,11 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				{
 					var initiatorWwpn = perInitiator.Key;
 					var tInfo = perInitiator.Value;
-					// An initiator matches when any of its target IQNs equals the endpoint's. When
-					// it matches, a controller is returned for every one of its IQNs, not only the
-					// matching one.
+					// An initiator matches when any of its target IQNs equals the endpoint's; its
+					// controller for that IQN is returned, as EnumInstances pairs them.
 					if(tInfo.Iqn.Values.Contains(ips))
 					{
-						foreach(var ipsEntry in tInfo.Iqn)
+						foreach(var ipsEntry in tInfo.Iqn.Where(entry => entry.Value == ips))
 						{
 							var protocolController = new SCSIProtocolController( nas, 
 																				ipsEntry.Value,
@@ -91,7 +90,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				var nas = NasUtil.GetNasInfo( serialNumber );
 				// Target lookup keyed by the first DeviceID segment.
 				var targetInfo = LorvitoClients.Get(nas).GetIscsiTargetInfo(initiatorWwpn);
-				foreach(var ipsEntry in targetInfo.Iqn)
+				foreach(var ipsEntry in targetInfo.Iqn.Where(entry => entry.Value == initiatorWwpn))
 				{
 					var sap = new iSCSIProtocolEndpoint( nas, ipsEntry.Value );
 					instances.Add( sap.GetInstance() );

@@ -22,14 +22,15 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				foreach (var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
 				{
 					var initiatorWwpn = perInitiator.Key;
-					// Only the main IQN is used, so each initiator gives one controller, while
-					// other providers give one per target IQN.
-					var targetIqn = perInitiator.Value.MainIqn;
-					var sPCC = new SCSIProtocolController(nas,
-												            targetIqn,
-															initiatorWwpn);
+					// One controller per target IQN, as the controller provider lists them.
+					foreach (var targetIqn in perInitiator.Value.Iqn.Values)
+					{
+						var sPCC = new SCSIProtocolController(nas,
+													            targetIqn,
+																initiatorWwpn);
 
-					instances.Add( new SystemDevice( storageSystem, sPCC ).GetInstance() );
+						instances.Add( new SystemDevice( storageSystem, sPCC ).GetInstance() );
+					}
 				}
 			}
 

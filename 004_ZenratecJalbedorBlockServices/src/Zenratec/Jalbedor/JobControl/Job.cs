@@ -37,9 +37,9 @@ namespace Zenratec.Jalbedor.JobControl
                     case LunStatus.Types.Value.Processing:
                         JobState = 4;
                         // CreationProgress is scaled by 100, so 0.42 gives 42. A full 1.0 is shown
-                        // as 0, so a LUN still marked Processing never reports 100 before it reaches
-                        // Ready.
-                        PercentComplete = ((100 * lunInfo.CreationProgress) == 100) ? (ushort)0 : (ushort)(100 * lunInfo.CreationProgress);
+                        // as 99, so a LUN still marked Processing never reports 100 before it
+                        // reaches Ready.
+                        PercentComplete = ((100 * lunInfo.CreationProgress) == 100) ? (ushort)99 : (ushort)(100 * lunInfo.CreationProgress);
                         OperationalStatus = new List<ushort>() { 2, 11 };
                         StatusDescriptions = new List<string>() { "OK", "In Service" };
                         break;
