@@ -46,7 +46,8 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
 
             // An empty ACL means no host still needs the LUN, so it is unmapped and its group
             // deleted.
-            if (lorvito.GetFcLunInfo(lun.Index).Acl.Count == 0)
+            var acl = lorvito.GetFcLunInfo(lun.Index).Acl;
+            if (acl.Count == 0)
             {
                 lorvito.UnmapLunFromFcGroup(lun.Index, groupIndex);
                 lorvito.DeleteFcGroup(groupIndex);
@@ -55,7 +56,6 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
             {
                 // The remaining initiators keep the LUN; the target port leaves the group only
                 // when none of them is logged in through it.
-                var acl = lorvito.GetFcLunInfo(lun.Index).Acl;
                 if (!lorvito.GetFcPortInfo(targetWwpn).Initiator.Any(acl.Contains))
                     lorvito.RemoveFcPortFromGroup(groupIndex, targetWwpn);
                 lorvito.EnableFcLun(lun.Index, groupIndex);
