@@ -55,8 +55,8 @@ namespace Zenratec.Jalbedor
 
                 // The request is read through dynamic, so a missing field yields null rather than
                 // failing here, and any failure surfaces from the deserializer or the provider.
-                dynamic obj = JObject.Parse(input);
-                dynamic objectPath = CimObjectPath.Deserialize(obj.class_path);
+                dynamic request = JObject.Parse(input);
+                dynamic objectPath = CimObjectPath.Deserialize(request.class_path);
 
                 List<CimInstance> instances = new List<CimInstance>();
                 // Results from every selected provider are concatenated in the order the
@@ -96,8 +96,8 @@ namespace Zenratec.Jalbedor
             try {
                 LOG.DebugFormat("{0}.{1} - {2}", Name, "EnumInstanceNames", input);
 
-                dynamic obj = JObject.Parse(input);
-                dynamic objectPath = CimObjectPath.Deserialize(obj.class_path);
+                dynamic request = JObject.Parse(input);
+                dynamic objectPath = CimObjectPath.Deserialize(request.class_path);
 
                 List<CimObjectPath> instances = new List<CimObjectPath>();
                 foreach (dynamic prv in GetProvidersForEnumInstanceNames(objectPath))
@@ -128,8 +128,8 @@ namespace Zenratec.Jalbedor
             try {
                 LOG.DebugFormat("{0}.{1} - {2}", Name, "GetInstance", input);
 
-                dynamic obj = JObject.Parse(input);
-                dynamic objectPath = CimObjectPath.Deserialize(obj.instance_path);
+                dynamic request = JObject.Parse(input);
+                dynamic objectPath = CimObjectPath.Deserialize(request.instance_path);
 
                 // Only one provider answers a single-instance lookup, so no merging is done here.
                 dynamic provider = GetProviderForGetInstance(objectPath);
@@ -187,14 +187,14 @@ namespace Zenratec.Jalbedor
             try {
                 LOG.DebugFormat("{0}.{1} - {2}", Name, "Associators", input);
 
-                dynamic obj = JObject.Parse(input);
-                dynamic objectPath = CimObjectPath.Deserialize(obj.instance_path);
+                dynamic request = JObject.Parse(input);
+                dynamic objectPath = CimObjectPath.Deserialize(request.instance_path);
                 // The four filters are passed through as given; absent fields arrive as null and
                 // their meaning is left to each provider.
-                string assocClass = obj.association_class;
-                string resultClass = obj.result_class;
-                string role = obj.role;
-                string resultRole = obj.result_role;
+                string assocClass = request.association_class;
+                string resultClass = request.result_class;
+                string role = request.role;
+                string resultRole = request.result_role;
 
                 List<CimInstance> instances = new List<CimInstance>();
                 foreach (dynamic prv in GetProvidersForAssociators(objectPath))
@@ -233,10 +233,10 @@ namespace Zenratec.Jalbedor
             try {
                 LOG.DebugFormat("{0}.{1} - {2}", Name, "References", input);
 
-                dynamic obj = JObject.Parse(input);
-                dynamic objectPath = CimObjectPath.Deserialize(obj.instance_path);
-                string resultClass = obj.result_class;
-                string role = obj.role;
+                dynamic request = JObject.Parse(input);
+                dynamic objectPath = CimObjectPath.Deserialize(request.instance_path);
+                string resultClass = request.result_class;
+                string role = request.role;
 
                 List<CimInstance> instances = new List<CimInstance>();
                 foreach (dynamic prv in GetProvidersForReferences(objectPath))
@@ -275,16 +275,16 @@ namespace Zenratec.Jalbedor
             try {
                 LOG.DebugFormat("{0}.{1} - {2}", Name, "InvokeMethod", input);
 
-                dynamic obj = JObject.Parse(input);
-                var objectPath = CimObjectPath.Deserialize(obj.object_path);
-                string name = obj.method;
+                dynamic request = JObject.Parse(input);
+                var objectPath = CimObjectPath.Deserialize(request.object_path);
+                string name = request.method;
 
                 // Dictionary.Add throws on a repeated argument name, so a request naming the same
                 // input argument twice fails before any provider is called.
                 Dictionary<string, CimData> inArgs = new Dictionary<string, CimData>();
                 // The request must contain an in_args array; each entry needs a name and a data
                 // field.
-                foreach (dynamic entry in obj.in_args) {
+                foreach (dynamic entry in request.in_args) {
                     inArgs.Add((string)entry["name"], CimData.Deserialize(entry["data"]));
                 }
 
