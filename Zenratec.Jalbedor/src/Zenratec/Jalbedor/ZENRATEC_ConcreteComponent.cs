@@ -1,4 +1,3 @@
-using Zenratec.Jalbedor.BlockServices;
 using System.Collections.Generic;
 
 namespace Zenratec.Jalbedor
