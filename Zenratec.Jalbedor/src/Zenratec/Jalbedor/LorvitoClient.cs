@@ -226,7 +226,7 @@ namespace Zenratec.Jalbedor
                     return v;
                 }
             }
-            throw new ProviderException(String.Format("No such pool({0}).", poolId), 6);
+            throw new ProviderException(String.Format("No such pool({0}).", poolId), CimStatus.NotFound);
         }
 
         public IList<PoolInfo> GetPoolList()
@@ -419,7 +419,7 @@ namespace Zenratec.Jalbedor
                     return v;
                 }
             }
-            throw new ProviderException(String.Format("No such target({0}).", targetIndex), 6);
+            throw new ProviderException(String.Format("No such target({0}).", targetIndex), CimStatus.NotFound);
         }
 
         public TargetInfo GetIscsiTargetInfo(string targetIqn)
@@ -433,7 +433,7 @@ namespace Zenratec.Jalbedor
                     return v;
                 }
             }
-            throw new ProviderException(String.Format("No such target({0}).", targetIqn), 6);
+            throw new ProviderException(String.Format("No such target({0}).", targetIqn), CimStatus.NotFound);
 
         }
 
@@ -630,7 +630,7 @@ namespace Zenratec.Jalbedor
                     return v;
                 }
             }
-            throw new ProviderException(String.Format("No such FC port({0}).", wwpn), 6);
+            throw new ProviderException(String.Format("No such FC port({0}).", wwpn), CimStatus.NotFound);
         }
 
         public string GetFcPortWwpn(string initiatorWwpn)
@@ -646,7 +646,7 @@ namespace Zenratec.Jalbedor
                     return v.Wwpn;
                 }
             }
-            throw new ProviderException(String.Format("No FC port is connecting to ({0}).", initiatorWwpn), 6);
+            throw new ProviderException(String.Format("No FC port is connecting to ({0}).", initiatorWwpn), CimStatus.NotFound);
         }
 
         /// <summary>
