@@ -4,7 +4,7 @@
 // </auto-generated>
 // Original file comments:
 // Decoded from the serialized FileDescriptorProto embedded in IscsiApiReflection
-// (012_Zenratec/src/Lorvito/Plugin/Iscsi/Proto/IscsiApi.cs).
+// (IscsiApi.cs in this folder).
 // Re-encoding this file with protoc yields the embedded descriptor bytes exactly, except for
 // file options: java_package, java_multiple_files and csharp_namespace were dropped, and
 // csharp_namespace below is the namespace the existing C# code uses.
