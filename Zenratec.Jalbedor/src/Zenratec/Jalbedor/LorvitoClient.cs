@@ -849,24 +849,23 @@ namespace Zenratec.Jalbedor
         {
             string providerName = "qnapsmisprovider";
 
-            bool getTargets = false;
+            bool targetExists = false;
             var targets = GetIscsiTargetList();
 
             foreach (var v in targets)
             {
                 if (v.Name.Equals(providerName) || v.Name.EndsWith("zenratec-smis-provider"))
                 {
-                    getTargets = true;
+                    targetExists = true;
                 }
             }
 
-            if (!getTargets)
+            if (!targetExists)
             {
                 // The alias and the controller name "SCA" are passed to the device unchanged. The
                 // target's MainIqn is what the local initiator connects to.
-                var Target = CreateIscsiTarget(providerName, "ZENRATEC_SMIS_Provider", "SCA");
-                string targetIqn = Target.MainIqn;
-                ConnectIscsiTarget(ip, targetIqn);
+                var target = CreateIscsiTarget(providerName, "ZENRATEC_SMIS_Provider", "SCA");
+                ConnectIscsiTarget(ip, target.MainIqn);
             }
         }
 
