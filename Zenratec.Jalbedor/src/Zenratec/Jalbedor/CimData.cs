@@ -421,8 +421,7 @@ namespace Zenratec.Jalbedor
                     var booleanArray = new List<bool>();
                     foreach (JToken at in t)
                     {
-                        bool a = (bool)at;
-                        booleanArray.Add(a);
+                        booleanArray.Add((bool)at);
                     }
                     return booleanArray;
 
@@ -433,8 +432,7 @@ namespace Zenratec.Jalbedor
                     var uint8Array = new List<byte>();
                     foreach (JToken at in t)
                     {
-                        byte a = (byte)at;
-                        uint8Array.Add(a);
+                        uint8Array.Add((byte)at);
                     }
                     return uint8Array;
 
@@ -444,8 +442,7 @@ namespace Zenratec.Jalbedor
                     var uint16Array = new List<ushort>();
                     foreach (JToken at in t)
                     {
-                        ushort a = (ushort)at;
-                        uint16Array.Add(a);
+                        uint16Array.Add((ushort)at);
                     }
                     return uint16Array;
 
@@ -455,8 +452,7 @@ namespace Zenratec.Jalbedor
                     var uint32Array = new List<uint>();
                     foreach (JToken at in t)
                     {
-                        uint a = (uint)at;
-                        uint32Array.Add(a);
+                        uint32Array.Add((uint)at);
                     }
                     return uint32Array;
 
@@ -466,8 +462,7 @@ namespace Zenratec.Jalbedor
                     var uint64Array = new List<ulong>();
                     foreach (JToken at in t)
                     {
-                        ulong a = (ulong)at;
-                        uint64Array.Add(a);
+                        uint64Array.Add((ulong)at);
                     }
                     return uint64Array;
 
@@ -478,8 +473,7 @@ namespace Zenratec.Jalbedor
                     var strArray = new List<string>();
                     foreach (JToken at in t)
                     {
-                        string a = (string)at;
-                        strArray.Add(a);
+                        strArray.Add((string)at);
                     }
                     return strArray;
 

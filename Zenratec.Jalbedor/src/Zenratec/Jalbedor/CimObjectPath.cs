@@ -48,7 +48,7 @@ namespace Zenratec.Jalbedor
             return objectPath;
         }
 
-        public CimData GeyKey(string name)
+        public CimData GetKey(string name)
         {
             if (!Keys.ContainsKey(name))
             {
@@ -72,7 +72,7 @@ namespace Zenratec.Jalbedor
 
         public CimData this[string name]
         {
-            get { return GeyKey(name); }
+            get { return GetKey(name); }
             set { SetKey(name, value); }
         }
     }
