@@ -12,8 +12,8 @@ namespace Zenratec.Jalbedor.DiskDriveLite
         {
             this.ClassName = "ZENRATEC_ConcreteComponent";
 
-            this.GroupComponent = (Zenratec.Jalbedor.Cim.ManagedElement)groupComponent;
-            this.PartComponent = (Zenratec.Jalbedor.Cim.ManagedElement)partComponent;
+            this.GroupComponent = groupComponent;
+            this.PartComponent = partComponent;
         }
     }
 }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using NETNS = System.Collections.Generic;
 using log4net;
 using Zenratec.Jalbedor.BlockServices;
-using globalns = Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.DiskDriveLite
 {

@@ -31,10 +31,10 @@ namespace Zenratec.Jalbedor.DiskDriveLite
         public DiskDrive(NasInfo nas, Lorvito.DiskInfo disk): this(nas, disk.Number)
         {
             this.Description = this.ClassName;
-            this.DiskType = (ushort?)
+            this.DiskType =
                 (disk.IsSsd ? DiskDrive.DiskTypeValue.SolidStateDrive
                             : DiskDrive.DiskTypeValue.HardDiskDrive);
-            this.EnabledState = (ushort?)DiskDrive.EnabledStateValue.Enabled;
+            this.EnabledState = DiskDrive.EnabledStateValue.Enabled;
             this.HealthState = DiskDrive.GetHealthState(disk);
             this.InterconnectType = this.GetInterconnectType(disk);
             this.Name = disk.Number;
@@ -78,16 +78,16 @@ namespace Zenratec.Jalbedor.DiskDriveLite
             switch (disk.Health)
             {
                 case Lorvito.DiskHealth.Types.Value.HealthGood:
-                    return (ushort)DiskDrive.HealthStateValue.OK;
+                    return DiskDrive.HealthStateValue.OK;
 
                 case Lorvito.DiskHealth.Types.Value.HealthWarning:
-                    return (ushort)DiskDrive.HealthStateValue.Warning;
+                    return DiskDrive.HealthStateValue.Warning;
 
                 case Lorvito.DiskHealth.Types.Value.HealthBad:
-                    return (ushort)DiskDrive.HealthStateValue.NonRecoverableError;
+                    return DiskDrive.HealthStateValue.NonRecoverableError;
 
                 default:
-                    return (ushort)DiskDrive.HealthStateValue.Unknown;
+                    return DiskDrive.HealthStateValue.Unknown;
             }
         }
 
@@ -96,17 +96,17 @@ namespace Zenratec.Jalbedor.DiskDriveLite
             switch (disk.Status)
             {
                 case Lorvito.DiskStatus.Types.Value.Good:
-                    return (ushort)DiskDrive.OperationalStatusValue.OK;
+                    return DiskDrive.OperationalStatusValue.OK;
 
                 case Lorvito.DiskStatus.Types.Value.Error:
-                    return (ushort)DiskDrive.OperationalStatusValue.Error;
+                    return DiskDrive.OperationalStatusValue.Error;
 
                 case Lorvito.DiskStatus.Types.Value.Rebuilding:
                     // A rebuilding disk is reported as Relocating.
-                    return (ushort)DiskDrive.OperationalStatusValue.Relocating;
+                    return DiskDrive.OperationalStatusValue.Relocating;
 
                 default:
-                    return (ushort)DiskDrive.OperationalStatusValue.Unknown;
+                    return DiskDrive.OperationalStatusValue.Unknown;
             }
         }
 
@@ -120,14 +120,14 @@ namespace Zenratec.Jalbedor.DiskDriveLite
             switch(busInterface)
             {
                 case "SATA":
-                    return (ushort)DiskDrive.InterconnectTypeValue.SATA;
+                    return DiskDrive.InterconnectTypeValue.SATA;
 
                 case "SAS":
                 case "NL-SAS":
-                    return (ushort)DiskDrive.InterconnectTypeValue.SAS;
+                    return DiskDrive.InterconnectTypeValue.SAS;
 
                 default:
-                    return (ushort)DiskDrive.InterconnectTypeValue.Other;
+                    return DiskDrive.InterconnectTypeValue.Other;
             }
         }
     }

@@ -9,8 +9,8 @@ namespace Zenratec.Jalbedor.DiskDriveLite
         {
             this.ClassName = "ZENRATEC_ElementSoftwareIdentity";
 
-            this.Antecedent = (Zenratec.Jalbedor.Cim.SoftwareIdentity)antecedent;
-            this.Dependent = (Zenratec.Jalbedor.Cim.ManagedElement)dependent;
+            this.Antecedent = antecedent;
+            this.Dependent = dependent;
         }
     }
 }

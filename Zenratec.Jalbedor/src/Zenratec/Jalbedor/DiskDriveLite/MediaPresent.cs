@@ -9,8 +9,8 @@ namespace Zenratec.Jalbedor.DiskDriveLite
         {
             this.ClassName = "ZENRATEC_MediaPresent";
 
-            this.Antecedent = (Zenratec.Jalbedor.Cim.MediaAccessDevice)antecedent;
-            this.Dependent = (Zenratec.Jalbedor.Cim.StorageExtent)dependent;
+            this.Antecedent = antecedent;
+            this.Dependent = dependent;
         }
     }
 }

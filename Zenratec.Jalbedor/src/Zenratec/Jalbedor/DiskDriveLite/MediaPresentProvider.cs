@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using NETNS = System.Collections.Generic;
-using globalns = Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.DiskDriveLite
 {

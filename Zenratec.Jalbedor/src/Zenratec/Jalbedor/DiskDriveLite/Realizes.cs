@@ -9,8 +9,8 @@ namespace Zenratec.Jalbedor.DiskDriveLite
         {
             this.ClassName = "ZENRATEC_Realizes";
 
-            this.Antecedent = (Zenratec.Jalbedor.Cim.PhysicalElement)antecedent;
-            this.Dependent = (Zenratec.Jalbedor.Cim.LogicalDevice)dependent;
+            this.Antecedent = antecedent;
+            this.Dependent = dependent;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using NETNS = System.Collections.Generic;
 using Zenratec.Lorvito.Plugin.Storage.Proto;
 
 namespace Zenratec.Jalbedor.DiskDriveLite

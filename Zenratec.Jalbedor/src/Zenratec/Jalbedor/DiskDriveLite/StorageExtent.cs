@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using globalns = Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.DiskDriveLite
 {
@@ -35,8 +34,8 @@ namespace Zenratec.Jalbedor.DiskDriveLite
                 "SNIA:DiskDrive"
             };
             this.ExtentStatus = new List<ushort> {
-                (ushort)(disk.IsCreatable ? StorageExtent.ExtentStatusValue.SpareInUse
-                                          : StorageExtent.ExtentStatusValue.None)
+                disk.IsCreatable ? StorageExtent.ExtentStatusValue.SpareInUse
+                                 : StorageExtent.ExtentStatusValue.None
             };
             this.HealthState = DiskDrive.GetHealthState(disk);
             this.NumberOfBlocks = disk.Capacity / 512;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using NETNS = System.Collections.Generic;
 using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
-using globalns = Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.DiskDriveLite
 {

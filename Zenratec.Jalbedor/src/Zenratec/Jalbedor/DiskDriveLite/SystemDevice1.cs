@@ -9,8 +9,8 @@ namespace Zenratec.Jalbedor.DiskDriveLite
         {
             this.ClassName = "ZENRATEC_SystemDevice";
 
-            this.GroupComponent = (Zenratec.Jalbedor.Cim.System)groupComponent;
-            this.PartComponent = (Zenratec.Jalbedor.Cim.LogicalDevice)partComponent;
+            this.GroupComponent = groupComponent;
+            this.PartComponent = partComponent;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using NETNS = System.Collections.Generic;
 using Lorvito = Zenratec.Lorvito.Plugin.Storage.Proto;
 using log4net;
 
