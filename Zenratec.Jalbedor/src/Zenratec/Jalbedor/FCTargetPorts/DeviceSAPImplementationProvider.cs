@@ -43,8 +43,7 @@ namespace Zenratec.Jalbedor.FCTargetPorts
                 {
                     return instances;
                 }
-                var msg = "'FCPort' to 'SCSIProtocolEndpoint' is not implemented.";
-                LOG.Warn(msg);
+                LOG.Warn("'FCPort' to 'SCSIProtocolEndpoint' is not implemented.");
             }
             if (SCSIProtocolEndpoint.Is(instancePath))
             {
@@ -52,8 +51,7 @@ namespace Zenratec.Jalbedor.FCTargetPorts
                 {
                     return instances;
                 }
-                var msg = "'SCSIProtocolEndpoint' to 'FCPort' is not implemented.";
-                LOG.Warn(msg);
+                LOG.Warn("'SCSIProtocolEndpoint' to 'FCPort' is not implemented.");
             }
             return instances;
         }

@@ -29,16 +29,16 @@ namespace Zenratec.Jalbedor.FCTargetPorts
         public FCPort(NasInfo nas, FcPort port) : this(nas, port.Wwpn)
         {
             ElementName = CreationClassName;
-            HealthState = (ushort)HealthStateValue.OK;
-            LinkTechnology = (ushort)LinkTechnologyValue.FC;
+            HealthState = HealthStateValue.OK;
+            LinkTechnology = LinkTechnologyValue.FC;
             Name = DeviceID;
             NetworkAddresses = new List<string> { DeviceID };
-            OperationalStatus = new List<ushort> { (ushort)OperationalStatusValue.OK };
+            OperationalStatus = new List<ushort> { OperationalStatusValue.OK };
             PermanentAddress = DeviceID;
             PortNumber = (ushort)port.Number;
-            PortType = (ushort)PortTypeValue.N;
+            PortType = PortTypeValue.N;
             Speed = GetSpeed(port.Speed);
-            UsageRestriction = (ushort)UsageRestrictionValue.FrontendOnly;
+            UsageRestriction = UsageRestrictionValue.FrontendOnly;
         }
 
         /// <summary>

@@ -19,10 +19,10 @@ namespace Zenratec.Jalbedor.FCTargetPorts
             Name = wwpn.Replace(":", "");
             SystemCreationClassName = system.CreationClassName;
             SystemName = system.Name;
-            ConnectionType = (ushort)ConnectionTypeValue.FibreChannel;
-            ProtocolIFType = (ushort)ProtocolIFTypeValue.Other;
+            ConnectionType = ConnectionTypeValue.FibreChannel;
+            ProtocolIFType = ProtocolIFTypeValue.Other;
             OtherTypeDescription = "SCSI";
-            Role = (ushort)RoleValue.Target;
+            Role = RoleValue.Target;
         }
 
         public static bool Is(CimObjectPath objectPath)

@@ -44,8 +44,7 @@ namespace Zenratec.Jalbedor.FCTargetPorts
                 {
                     return instances;
                 }
-                var msg = "'StorageSystem' to 'FCPort' is not implemented.";
-                LOG.Warn(msg);
+                LOG.Warn("'StorageSystem' to 'FCPort' is not implemented.");
             }
             if (FCPort.Is(instancePath))
             {
@@ -53,8 +52,7 @@ namespace Zenratec.Jalbedor.FCTargetPorts
                 {
                     return instances;
                 }
-                var msg = "'FCPort' to 'StorageSystem' is not implemented.";
-                LOG.Warn(msg);
+                LOG.Warn("'FCPort' to 'StorageSystem' is not implemented.");
             }
             return instances;
         }
