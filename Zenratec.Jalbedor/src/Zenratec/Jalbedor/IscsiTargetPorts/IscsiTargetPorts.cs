@@ -57,9 +57,9 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                     // contributes several associations.
                     foreach (string iqn in targetInfo.Iqn.Values)
                     {
-                        var isciProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
+                        var iscsiProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
 
-                        instances.Add(new BindsTo1(tcpProtocolEndpoint, isciProtocolEndpoint).GetInstance());
+                        instances.Add(new BindsTo1(tcpProtocolEndpoint, iscsiProtocolEndpoint).GetInstance());
                     }
                 }
             }
@@ -146,7 +146,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
                 // The binding map is read once per device before the interface loop, so every
                 // interface of one device is checked against the same snapshot.
-                IDictionary<string, bool> isciServiceBinding = GetIscsiServiceBinding(lorvito);
+                IDictionary<string, bool> iscsiServiceBinding = GetIscsiServiceBinding(lorvito);
 
                 // One TCP endpoint stands for the device's iSCSI portal, and every qualifying IP
                 // endpoint of the device links to this same object.
@@ -160,7 +160,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                     // Interfaces that the binding map does not list are skipped with a warning
                     // instead of being treated as bound or unbound, so a port missing from the
                     // service binding data never produces a link.
-                    if (!isciServiceBinding.ContainsKey(interfaceName))
+                    if (!iscsiServiceBinding.ContainsKey(interfaceName))
                     {
                         LOG.Warn("No such network interface: " + interfaceName);
                         continue;
@@ -170,11 +170,11 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                     // The flag holds true only when the interface is not a management port, so the
                     // three-way test below keeps connected, non-management ports that carry the
                     // iSCSI service.
-                    bool isManagementPort = !networkInterface.IsManagementPort;
+                    bool isNotManagementPort = !networkInterface.IsManagementPort;
                     // The lookup cannot fail here, because the key was checked above.
-                    bool isBindingToIscsi = isciServiceBinding[interfaceName];
+                    bool isBindingToIscsi = iscsiServiceBinding[interfaceName];
                 
-                    if (isConnected && isManagementPort && isBindingToIscsi)
+                    if (isConnected && isNotManagementPort && isBindingToIscsi)
                     {
                         var ipProtocolEndpoint = new IPProtocolEndpoint(nasInfo, networkInterface);
 
@@ -218,14 +218,14 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);
                 IList<NetworkInterface> networkInterfaceList = lorvito.GetNetworkInfo();
-                IDictionary<string, bool> isciServiceBinding = GetIscsiServiceBinding(lorvito);
+                IDictionary<string, bool> iscsiServiceBinding = GetIscsiServiceBinding(lorvito);
 
                 foreach (NetworkInterface networkInterface in networkInterfaceList)
                 {
                     // Only connected, non-management interfaces that carry the iSCSI service are
                     // returned for a TCP endpoint, as in EnumInstances.
                     if (networkInterface.IsConnected && !networkInterface.IsManagementPort
-                        && isciServiceBinding.TryGetValue(networkInterface.Name, out bool isBindingToIscsi) && isBindingToIscsi)
+                        && iscsiServiceBinding.TryGetValue(networkInterface.Name, out bool isBindingToIscsi) && isBindingToIscsi)
                     {
                         instances.Add(new IPProtocolEndpoint(nasInfo, networkInterface).GetInstance());
                     }
@@ -259,14 +259,14 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             // When no service named "iSCSI Service" is reported, every interface listed under the
             // first network service counts as bound to iSCSI. If the service list is empty,
             // indexing element 0 throws.
-            var networkInterface = new Dictionary<string, bool>();
+            var iscsiServiceBinding = new Dictionary<string, bool>();
 
             foreach (KeyValuePair<string, bool> entry in serviceBindingInfo.NetworkService[0].NetworkInterface)
             {
-                networkInterface.Add(entry.Key, true);
+                iscsiServiceBinding.Add(entry.Key, true);
             }
 
-            return networkInterface;
+            return iscsiServiceBinding;
         }
     }
 
@@ -299,7 +299,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             IList<NasInfo> nasInfoList = NasUtil.GetNasInfoList();
             foreach (NasInfo nasInfo in nasInfoList)
             {
-                var iSCSIPortalGroup = new iSCSIPortalGroup(nasInfo);
+                var iscsiPortalGroup = new iSCSIPortalGroup(nasInfo);
 
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);
                 IscsiInfo iscsiInfo = lorvito.GetIscsiInfo();
@@ -308,9 +308,9 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 {
                     foreach (string iqn in targetInfo.Iqn.Values)
                     {
-                        var isciProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
+                        var iscsiProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
 
-                        var concreteDependency = new ConcreteDependency(isciProtocolEndpoint, iSCSIPortalGroup);
+                        var concreteDependency = new ConcreteDependency(iscsiProtocolEndpoint, iscsiPortalGroup);
 
                         instances.Add(concreteDependency.GetInstance());
                     }
@@ -381,7 +381,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 LorvitoClient lorvito = LorvitoClients.Get(nasInfo);
                 // The target list is fetched once per device and reused for every port, so all
                 // ports pair with the same set of IQNs.
-                RepeatedField<TargetInfo> targetInfo = lorvito.GetIscsiInfo().TargetInfo;
+                RepeatedField<TargetInfo> targetInfoList = lorvito.GetIscsiInfo().TargetInfo;
 
                 IList<NetworkInterface> networkInterfaces = lorvito.GetNetworkInfo();
 
@@ -393,13 +393,13 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                     {
                         var ethernetPort = new EthernetPort(nasInfo, networkInterface);
 
-                        foreach (TargetInfo targetInfoEntry in targetInfo)
+                        foreach (TargetInfo targetInfo in targetInfoList)
                         {
-                            foreach (string iqn in targetInfoEntry.Iqn.Values)
+                            foreach (string iqn in targetInfo.Iqn.Values)
                             {
-                                var isciProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
+                                var iscsiProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
 
-                                var deviceSAPImplementation = new DeviceSAPImplementation(ethernetPort, isciProtocolEndpoint);
+                                var deviceSAPImplementation = new DeviceSAPImplementation(ethernetPort, iscsiProtocolEndpoint);
 
                                 instances.Add(deviceSAPImplementation.GetInstance());
                             }
@@ -710,9 +710,9 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 {
                     foreach (string iqn in targetInfo.Iqn.Values)
                     {
-                        var isciProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
+                        var iscsiProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
 
-                        instances.Add(new ElementSettingData2(isciProtocolEndpoint, settingData).GetInstance());
+                        instances.Add(new ElementSettingData2(iscsiProtocolEndpoint, settingData).GetInstance());
                     }
                 }
             }
@@ -788,9 +788,9 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 {
                     foreach (string iqn in targetInfo.Iqn.Values)
                     {
-                        var isciProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
+                        var iscsiProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
 
-                        instances.Add(new ElementSettingData3(isciProtocolEndpoint, settingData).GetInstance());
+                        instances.Add(new ElementSettingData3(iscsiProtocolEndpoint, settingData).GetInstance());
                     }
                 }
             }
@@ -859,11 +859,11 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 IscsiPortalInfo iscsiPortalInfo = lorvito.GetIscsiPortalInfo();
                 // Each device has one TCP endpoint, so exactly one connection-settings association
                 // is produced per device.
-                var tcpProtocolEndpoints = new TCPProtocolEndpoint(nasInfo, iscsiPortalInfo);
+                var tcpProtocolEndpoint = new TCPProtocolEndpoint(nasInfo, iscsiPortalInfo);
 
                 var settingData = new iSCSIConnectionSettings(nasInfo);
 
-                instances.Add(new ElementSettingData4(tcpProtocolEndpoints, settingData).GetInstance());
+                instances.Add(new ElementSettingData4(tcpProtocolEndpoint, settingData).GetInstance());
             }
 
             return instances;
@@ -933,10 +933,10 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                     {
                         // The session is keyed by the same IQN as the endpoint, pairing each
                         // endpoint with exactly one session.
-                        var isciProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
-                        var isciSession = new iSCSISession(nasInfo, iqn);
+                        var iscsiProtocolEndpoint = new iSCSIProtocolEndpoint(nasInfo, iqn);
+                        var iscsiSession = new iSCSISession(nasInfo, iqn);
 
-                        instances.Add(new EndpointOfNetworkPipe1(isciProtocolEndpoint, isciSession).GetInstance());
+                        instances.Add(new EndpointOfNetworkPipe1(iscsiProtocolEndpoint, iscsiSession).GetInstance());
                     }
                 }
             }
