@@ -617,8 +617,8 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             SettingData = settingData;
             // The setting is reported as both the current and the default one. The same pair of
             // values is used by every setting-data association in this file.
-            IsCurrent = 1;
-            IsDefault = 1;
+            IsCurrent = IsCurrentValue.IsCurrent;
+            IsDefault = IsDefaultValue.IsDefault;
         }
     }
 
@@ -683,8 +683,8 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
             ManagedElement = managedElement;
             SettingData = settingData;
-            IsCurrent = 1;
-            IsDefault = 1;
+            IsCurrent = IsCurrentValue.IsCurrent;
+            IsDefault = IsDefaultValue.IsDefault;
         }
     }
 
@@ -761,8 +761,8 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
             ManagedElement = managedElement;
             SettingData = settingData;
-            IsCurrent = 1;
-            IsDefault = 1;
+            IsCurrent = IsCurrentValue.IsCurrent;
+            IsDefault = IsDefaultValue.IsDefault;
         }
     }
 
@@ -839,8 +839,8 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
             ManagedElement = managedElement;
             SettingData = settingData;
-            IsCurrent = 1;
-            IsDefault = 1;
+            IsCurrent = IsCurrentValue.IsCurrent;
+            IsDefault = IsDefaultValue.IsDefault;
         }
     }
 

@@ -21,9 +21,9 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             SystemCreationClassName = storageSystem.CreationClassName;
             SystemName = storageSystem.Name;
             NameFormat = "TCP:<Port Number>";
-            OperationalStatus = new List<ushort>() { 2 };
+            OperationalStatus = new List<ushort>() { OperationalStatusValue.OK };
             PortNumber = iscsiPortal.ServicePort;
-            ProtocolIFType = 4111;
+            ProtocolIFType = ProtocolIFTypeValue.TCP;
         }
 
         /// <summary>

@@ -14,9 +14,9 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             this.ClassName = "ZENRATEC_iSCSICapabilities";
             this.InstanceID = "ZENRATEC:IscsiTargetPorts.iSCSICapabilities:" + nas.SerialNumber;
 
-            this.AuthenticationMethodsSupported = new List<ushort> { 2, 4 };
-            this.MaximumSpecificationVersionSupported = (byte)0;
-            this.MinimumSpecificationVersionSupported = (byte)0;
+            this.AuthenticationMethodsSupported = new List<ushort> { AuthenticationMethodsSupportedValue.None, AuthenticationMethodsSupportedValue.CHAP };
+            this.MaximumSpecificationVersionSupported = 0;
+            this.MinimumSpecificationVersionSupported = 0;
         }
 
         /// <summary>

@@ -13,13 +13,13 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             this.ClassName = "ZENRATEC_iSCSIConnection";
             this.InstanceID = "ZENRATEC:IscsiTargetPorts.iSCSIConnection:" + nas.SerialNumber;
 
-            this.ActiveiSCSIVersion = (byte)0;
+            this.ActiveiSCSIVersion = 0;
             this.AuthenticationMethodUsed = AuthenticationMethodUsedValue.NoAuthentication;
-            this.ConnectionID = (uint)1;
-            this.DataDigestMethod = (ushort)3;
-            this.HeaderDigestMethod = (ushort)3;
-            this.MaxReceiveDataSegmentLength = (uint)65536;
-            this.MaxTransmitDataSegmentLength = (uint)512;
+            this.ConnectionID = 1;
+            this.DataDigestMethod = DigestMethodValue.CRC32C;
+            this.HeaderDigestMethod = DigestMethodValue.CRC32C;
+            this.MaxReceiveDataSegmentLength = 65536;
+            this.MaxTransmitDataSegmentLength = 512;
             this.MutualAuthentication = true;
             this.ReceivingMarkers = true;
             this.SendingMarkers = true;

@@ -13,8 +13,8 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             this.ClassName = "ZENRATEC_iSCSIConnectionSettings";
             this.InstanceID = "ZENRATEC:IscsiTargetPorts.iSCSIConnectionSettings:" + nas.SerialNumber;
 
-            this.PrimaryAuthenticationMethod = (ushort)2;
-            this.SecondaryAuthenticationMethod = (ushort)2;
+            this.PrimaryAuthenticationMethod = AuthenticationMethodValue.None;
+            this.SecondaryAuthenticationMethod = AuthenticationMethodValue.None;
         }
 
         /// <summary>

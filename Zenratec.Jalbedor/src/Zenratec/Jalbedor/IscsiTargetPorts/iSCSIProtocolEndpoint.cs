@@ -23,10 +23,10 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             this.Name = targetIqn + ",t,0x0001";
             this.SystemCreationClassName = storageSystem.CreationClassName;
             this.SystemName = storageSystem.Name;
-            this.ConnectionType = (ushort)7;
+            this.ConnectionType = ConnectionTypeValue.iSCSI;
             this.Identifier = "000000000001";
             this.OtherTypeDescription = "iSCSI";
-            this.ProtocolIFType = (ushort)1;
+            this.ProtocolIFType = ProtocolIFTypeValue.Other;
             this.Role = RoleValue.Target;
         }
 

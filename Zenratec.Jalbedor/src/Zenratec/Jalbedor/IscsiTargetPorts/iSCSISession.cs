@@ -25,7 +25,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             MaxDataBurstLength = 512;
             MaxOutstandingR2T = 1;
             MaxUnsolicitedFirstDataBurstLength = 512;
-            SessionType = 3;
+            SessionType = SessionTypeValue.Normal;
             TSIH = 0;
         }
 

@@ -11,7 +11,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             InstanceID = "ZENRATEC:IscsiTargetPorts.iSCSISessionFailures:" + nas.SerialNumber;
 
             // Reported together with the text "Unknown" in OtherLastSessionFailureType below.
-            LastSessionFailureType = 1;
+            LastSessionFailureType = LastSessionFailureTypeValue.Other;
             OtherLastSessionFailureType = "Unknown";
             SessionConnectionTimeoutFailures = 0;
             SessionDigestFailures = 0;
