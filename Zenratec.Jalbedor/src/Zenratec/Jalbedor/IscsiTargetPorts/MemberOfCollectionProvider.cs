@@ -39,7 +39,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                     return results;
                 }
                 // Only a warning is logged; the empty list is still returned.
-                LOG.Warn("\'iSCSIPortalGroup\' to \'TCPProtocolEndpoint\' is not implemented.");
+                LOG.Warn("'iSCSIPortalGroup' to 'TCPProtocolEndpoint' is not implemented.");
             }
             if (TCPProtocolEndpoint.Is(instancePath))
             {
@@ -47,7 +47,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 {
                     return results;
                 }
-                LOG.Warn("\'TCPProtocolEndpoint\' to \'iSCSIPortalGroup\' is not implemented.");
+                LOG.Warn("'TCPProtocolEndpoint' to 'iSCSIPortalGroup' is not implemented.");
             }
             return results;
         }

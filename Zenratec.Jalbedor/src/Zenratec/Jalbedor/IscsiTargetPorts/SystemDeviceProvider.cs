@@ -43,7 +43,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                     return results;
                 }
                 // Only logged; the empty list is still returned.
-                LOG.Warn("\'StorageSystem\' to \'EthernetPort\' is not implemented.");
+                LOG.Warn("'StorageSystem' to 'EthernetPort' is not implemented.");
             }
             if (EthernetPort.Is(instancePath))
             {
@@ -51,7 +51,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 {
                     return results;
                 }
-                LOG.Warn("\'EthernetPort\' to \'StorageSystem\' is not implemented.");
+                LOG.Warn("'EthernetPort' to 'StorageSystem' is not implemented.");
             }
             return results;
         }

@@ -17,9 +17,9 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 {
                     // Duplicate IQN values are not filtered, and each produces an instance with
                     // the same key.
-                    foreach (var x in target.Iqn.Values)
+                    foreach (var iqn in target.Iqn.Values)
                     {
-                        results.Add(new iSCSISession(nas, x).GetInstance());
+                        results.Add(new iSCSISession(nas, iqn).GetInstance());
                     }
                 }
             }
