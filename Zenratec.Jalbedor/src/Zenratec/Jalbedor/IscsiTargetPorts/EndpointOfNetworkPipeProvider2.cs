@@ -20,7 +20,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         /// </summary>
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             foreach (NasInfo nas in NasUtil.GetNasInfoList())
             {
@@ -30,10 +30,10 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 TCPProtocolEndpoint tcpProtocolEndpoint = new TCPProtocolEndpoint(nas, portalInfo);
                 iSCSIConnection iscsiConnection = new iSCSIConnection(nas);
 
-                o.Add(new EndpointOfNetworkPipe2(tcpProtocolEndpoint, iscsiConnection).GetInstance());
+                instances.Add(new EndpointOfNetworkPipe2(tcpProtocolEndpoint, iscsiConnection).GetInstance());
             }
 
-            return o;
+            return instances;
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         /// </summary>
         public override IList<CimInstance> Associators(CimObjectPath instancePath, string associationClass, string resultClass, string role, string resultRole)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             if (TCPProtocolEndpoint.Is(instancePath))
             {
@@ -50,7 +50,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 // any warning is logged.
                 if(!CimSchemaUtil.IsAssignable(resultClass, typeof(iSCSIConnection)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'TCPProtocolEndpoint' to 'iSCSIConnection' is not implemented.");
             }
@@ -60,12 +60,12 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(TCPProtocolEndpoint)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'iSCSIConnection' to 'TCPProtocolEndpoint' is not implemented.");
             }
 
-            return o;
+            return instances;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
     {
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             foreach (NasInfo nas in NasUtil.GetNasInfoList())
             {
@@ -26,11 +26,11 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
                     if (networkInterface.IsManagementPort) continue;
 
-                    o.Add(new EthernetPort(nas, networkInterface).GetInstance());
+                    instances.Add(new EthernetPort(nas, networkInterface).GetInstance());
                 }
             }
 
-            return o;
+            return instances;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             // One storage system object is built per storage system and shared by all of its
             // interfaces.
@@ -34,11 +34,11 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
                     IPProtocolEndpoint ipProtocolEndpoint = new IPProtocolEndpoint(nas, networkInterface);
 
-                    o.Add(new HostedAccessPoint1(storageSystem, ipProtocolEndpoint).GetInstance());
+                    instances.Add(new HostedAccessPoint1(storageSystem, ipProtocolEndpoint).GetInstance());
                 }
             }
 
-            return o;
+            return instances;
         }
 
         /// <summary>
@@ -46,14 +46,14 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         /// </summary>
         public override IList<CimInstance> Associators(CimObjectPath instancePath, string associationClass, string resultClass, string role, string resultRole)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             if (StorageSystem.Is(instancePath))
             {
                 // A result class that cannot hold the opposite end returns empty with no warning.
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(IPProtocolEndpoint)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'StorageSystem' to 'IPProtocolEndpoint' is not implemented.");
             }
@@ -62,12 +62,12 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageSystem)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'IPProtocolEndpoint' to 'StorageSystem' is not implemented.");
             }
 
-            return o;
+            return instances;
         }
     }
 }

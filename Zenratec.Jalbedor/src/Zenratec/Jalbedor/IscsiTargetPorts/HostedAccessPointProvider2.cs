@@ -15,7 +15,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             foreach (NasInfo nas in NasUtil.GetNasInfoList())
             {
@@ -30,12 +30,12 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                     {
 
                         iSCSIProtocolEndpoint iscsiProtocolEndpoint = new iSCSIProtocolEndpoint(nas, iqn);
-                        o.Add(new HostedAccessPoint2(storageSystem, iscsiProtocolEndpoint).GetInstance());
+                        instances.Add(new HostedAccessPoint2(storageSystem, iscsiProtocolEndpoint).GetInstance());
                     }
                 }
             }
 
-            return o;
+            return instances;
         }
 
         /// <summary>
@@ -43,14 +43,14 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         /// </summary>
         public override IList<CimInstance> Associators(CimObjectPath instancePath, string associationClass, string resultClass, string role, string resultRole)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             if (StorageSystem.Is(instancePath))
             {
                 // A result class that cannot hold the opposite end returns empty with no warning.
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(iSCSIProtocolEndpoint)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'StorageSystem' to 'iSCSIProtocolEndpoint' is not implemented.");
             }
@@ -59,12 +59,12 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageSystem)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'iSCSIProtocolEndpoint' to 'StorageSystem' is not implemented.");
             }
 
-            return o;
+            return instances;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             foreach (NasInfo nas in NasUtil.GetNasInfoList())
             {
@@ -24,10 +24,10 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 StorageSystem storageSystem = new StorageSystem(nas);
                 TCPProtocolEndpoint tcpProtocolEndpoint = new TCPProtocolEndpoint(nas, portalInfo);
 
-                o.Add(new HostedAccessPoint3(storageSystem, tcpProtocolEndpoint).GetInstance());
+                instances.Add(new HostedAccessPoint3(storageSystem, tcpProtocolEndpoint).GetInstance());
              }
 
-            return o;
+            return instances;
         }
 
         /// <summary>
@@ -35,14 +35,14 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         /// </summary>
         public override IList<CimInstance> Associators(CimObjectPath instancePath, string associationClass, string resultClass, string role, string resultRole)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             if (StorageSystem.Is(instancePath))
             {
                 // A result class that cannot hold the opposite end returns empty with no warning.
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(TCPProtocolEndpoint)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'StorageSystem' to 'TCPProtocolEndpoint' is not implemented.");
             }
@@ -51,12 +51,12 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageSystem)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'TCPProtocolEndpoint' to 'StorageSystem' is not implemented.");
             }
 
-            return o;
+            return instances;
         }
     }
 }

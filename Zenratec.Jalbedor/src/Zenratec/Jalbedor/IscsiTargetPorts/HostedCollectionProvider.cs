@@ -15,17 +15,17 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             foreach (NasInfo nas in NasUtil.GetNasInfoList())
             {
                 StorageSystem storageSystem = new StorageSystem(nas);
                 iSCSIPortalGroup portalGroup = new iSCSIPortalGroup(nas);
 
-                o.Add(new HostedCollection(storageSystem, portalGroup).GetInstance());
+                instances.Add(new HostedCollection(storageSystem, portalGroup).GetInstance());
             }
 
-            return o;
+            return instances;
         }
 
         /// <summary>
@@ -33,14 +33,14 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
         /// </summary>
         public override IList<CimInstance> Associators(CimObjectPath instancePath, string associationClass, string resultClass, string role, string resultRole)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             if (StorageSystem.Is(instancePath))
             {
                 // A result class that cannot hold the opposite end returns empty with no warning.
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(iSCSIPortalGroup)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'StorageSystem' to 'iSCSIPortalGroup' is not implemented.");
             }
@@ -49,12 +49,12 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageSystem)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'iSCSIPortalGroup' to 'StorageSystem' is not implemented.");
             }
 
-            return o;
+            return instances;
         }
     }
 }

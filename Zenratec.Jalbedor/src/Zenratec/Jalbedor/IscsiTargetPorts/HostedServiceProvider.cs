@@ -14,22 +14,22 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             foreach (NasInfo nas in NasUtil.GetNasInfoList())
             {
                 StorageSystem storageSystem = new StorageSystem(nas);
                 iSCSIConfigurationService iscsiConfigurationService = new iSCSIConfigurationService(nas);
 
-                o.Add(new HostedService(storageSystem, iscsiConfigurationService).GetInstance());
+                instances.Add(new HostedService(storageSystem, iscsiConfigurationService).GetInstance());
             }
 
-            return o;
+            return instances;
         }
 
         public override IList<CimInstance> Associators(CimObjectPath instancePath, string associationClass, string resultClass, string role, string resultRole)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             // Only this direction resolves: the serial number is taken from the storage system
             // path and one service is returned for that system.
@@ -37,7 +37,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(iSCSIConfigurationService)))
                 {
-                    return o;
+                    return instances;
                 }
                 
                 string serialNumber;
@@ -46,7 +46,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                 StorageSystem.ParseName(ref instancePath, out serialNumber);
                 
                 NasInfo nas = NasUtil.GetNasInfo(serialNumber);
-                o.Add(new iSCSIConfigurationService(nas).GetInstance());
+                instances.Add(new iSCSIConfigurationService(nas).GetInstance());
 
             }
 
@@ -55,12 +55,12 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
             {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageSystem)))
                 {
-                    return o;
+                    return instances;
                 }
                 LOG.Warn("'iSCSIConfigurationService' to 'StorageSystem' is not implemented.");
             }
 
-            return o;
+            return instances;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
     {
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             foreach (NasInfo nas in NasUtil.GetNasInfoList())
             {
@@ -25,11 +25,11 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
 
                     if (networkInterface.IsManagementPort) continue;
 
-                    o.Add(new IPProtocolEndpoint(nas, networkInterface).GetInstance());
+                    instances.Add(new IPProtocolEndpoint(nas, networkInterface).GetInstance());
                 }
             }
 
-            return o;
+            return instances;
         }
     }
 }

@@ -11,14 +11,14 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
     {
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             foreach (NasInfo nas in NasUtil.GetNasInfoList())
             {
-                o.Add(new iSCSIConfigurationCapabilities(nas).GetInstance());
+                instances.Add(new iSCSIConfigurationCapabilities(nas).GetInstance());
             }
 
-            return o;
+            return instances;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
     {
         public override IList<CimInstance> EnumInstances(CimObjectPath classPath)
         {
-            List<CimInstance> o = new List<CimInstance>();
+            List<CimInstance> instances = new List<CimInstance>();
 
             foreach (NasInfo nas in NasUtil.GetNasInfoList())
             {
@@ -24,12 +24,12 @@ namespace Zenratec.Jalbedor.IscsiTargetPorts
                     {
 
                         iSCSIProtocolEndpoint iscsiProtocolEndpoint = new iSCSIProtocolEndpoint(nas, iqn);
-                        o.Add(iscsiProtocolEndpoint.GetInstance());
+                        instances.Add(iscsiProtocolEndpoint.GetInstance());
                     }
                 }
             }
 
-            return o;
+            return instances;
         }
     }
 }
