@@ -17,12 +17,12 @@ namespace Zenratec.Jalbedor.Array
             // ParseName depends on this "ZENRATEC:" prefix, so the two must change together.
             Name = "ZENRATEC:" + nas.SerialNumber;
             Caption = "ZENRATEC_ComputerSystem";
-            Dedicated = new List<ushort>() { 3 };
+            Dedicated = new List<ushort>() { DedicatedValue.Storage };
             Description = "ZENRATEC_ComputerSystem";
             ElementName = nas.ModelName + ":" + nas.SerialNumber;
-            HealthState = 5;
+            HealthState = HealthStateValue.OK;
             NameFormat = "Other";
-            OperationalStatus = new List<ushort>() { 2 };
+            OperationalStatus = new List<ushort>() { OperationalStatusValue.OK };
         }
 
         public static bool Is(CimObjectPath objectPath)

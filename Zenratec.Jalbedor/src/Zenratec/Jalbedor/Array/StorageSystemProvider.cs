@@ -44,9 +44,7 @@ namespace Zenratec.Jalbedor.Array
 
             var nas = NasUtil.GetNasInfo(serialNumber);
 
-            var instance = new StorageSystem(nas).GetInstance();
-
-            return instance;
+            return new StorageSystem(nas).GetInstance();
         }
     }
 }
