@@ -20,13 +20,13 @@ namespace Zenratec.Jalbedor.ExtentComposition
                 var pools = lorvitoClient.GetPoolList();
                 foreach (var pool in pools)
                 {
-                    var pool1 = new ConcreteStoragePool(nasInfo, pool.Id);
+                    var storagePool = new ConcreteStoragePool(nasInfo, pool.Id);
                     foreach (var raid in pool.RaidInfo)
                     {
                         foreach (var disk in raid.PhysicalDisk)
                         {
                             var storageExtent = new DiskDriveLite.StorageExtent(nasInfo, disk);
-                            result.Add(new ConcreteComponent(pool1, storageExtent).GetInstance());
+                            result.Add(new ConcreteComponent(storagePool, storageExtent).GetInstance());
                         }
                     }
                 }
@@ -47,7 +47,7 @@ namespace Zenratec.Jalbedor.ExtentComposition
                 // A result class that disks cannot satisfy returns nothing rather than an error.
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(DiskDriveLite.StorageExtent))) { return result; }
                 string host, poolId;
-                ConcreteStoragePool.ParseInstanceID(ref instancePath, out host, out poolId);
+                ConcreteStoragePool.ParseInstanceID(in instancePath, out host, out poolId);
                 NasInfo nasInfo = NasUtil.GetNasInfo(host);
                 // The enclosure is fetched once so the pool and all its disks are resolved from
                 // the same data.
@@ -68,7 +68,7 @@ namespace Zenratec.Jalbedor.ExtentComposition
             {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(ConcreteStoragePool))) { return result; }
                 string host, diskNumber;
-                DiskDriveLite.StorageExtent.ParseDeviceID(ref instancePath, out host, out diskNumber);
+                DiskDriveLite.StorageExtent.ParseDeviceID(in instancePath, out host, out diskNumber);
                 NasInfo nasInfo = NasUtil.GetNasInfo(host);
                 var pools = LorvitoClients.Get(nasInfo).GetPoolList();
                 foreach (var pool in pools)
