@@ -15,9 +15,7 @@ namespace Zenratec.Jalbedor.PhysicalPackage {
             foreach (var nas in NasUtil.GetNasInfoList()) {
                 var antecedent = new PhysicalPackage(nas);
                 var dependent = new StorageSystem(nas);
-                var cimInstance = new ComputerSystemPackage(antecedent, dependent).GetInstance();
-
-                cimInstances.Add(cimInstance);
+                cimInstances.Add(new ComputerSystemPackage(antecedent, dependent).GetInstance());
             }
 
             return cimInstances;
@@ -39,14 +37,12 @@ namespace Zenratec.Jalbedor.PhysicalPackage {
                 if (!CimSchemaUtil.IsAssignable(resultClass, typeof(PhysicalPackage)))
                     return result;
 
-                string nasName;
-                // Extracts the device name from the path so the matching NasInfo can be looked up.
-                StorageSystem.ParseName(ref instancePath, out nasName);
+                string serialNumber;
+                // Extracts the serial number from the path so the matching NasInfo can be looked up.
+                StorageSystem.ParseName(in instancePath, out serialNumber);
 
-                var nas = NasUtil.GetNasInfo(nasName);
-                var instance = new PhysicalPackage(nas).GetInstance();
-
-                result.Add(instance);
+                var nas = NasUtil.GetNasInfo(serialNumber);
+                result.Add(new PhysicalPackage(nas).GetInstance());
             }
 
             return result;

@@ -12,7 +12,7 @@ namespace Zenratec.Jalbedor.PhysicalPackage {
             Tag = "ZENRATEC:" + nas.SerialNumber;
             Manufacturer = "ZENRATEC Systems, Inc.";
             Model = nas.ModelName;
-            PackageType = ((ushort)3);
+            PackageType = PackageTypeValue.ChassisOrFrame;
             SerialNumber = nas.SerialNumber;
             Version = nas.FirmwareVersion;
         }

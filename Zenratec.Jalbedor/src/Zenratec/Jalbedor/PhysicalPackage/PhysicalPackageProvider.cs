@@ -8,9 +8,7 @@ namespace Zenratec.Jalbedor.PhysicalPackage {
 
             // Returns one package per device; with no devices the list is empty.
             foreach (var nas in NasUtil.GetNasInfoList()) {
-                var instance = new PhysicalPackage(nas).GetInstance();
-                
-                cimInstances.Add(instance);
+                cimInstances.Add(new PhysicalPackage(nas).GetInstance());
             }
 
             return cimInstances;
