@@ -33,9 +33,9 @@ namespace Zenratec.Jalbedor.Software
             // from the same NasInfo, so both ends always describe the same device.
             foreach (var nasInfo in NasUtil.GetNasInfoList())
             {
-                var instance = new Zenratec.Jalbedor.Software.SoftwareIdentity(nasInfo);
+                var installedSoftware = new Zenratec.Jalbedor.Software.SoftwareIdentity(nasInfo);
                 var system = new StorageSystem(nasInfo);
-                instances.Add(new InstalledSoftwareIdentity(instance, system).GetInstance());
+                instances.Add(new InstalledSoftwareIdentity(installedSoftware, system).GetInstance());
             }
 
             return instances;
@@ -69,8 +69,8 @@ namespace Zenratec.Jalbedor.Software
                 // and the NAS lookup depends on it.
                 StorageSystem.ParseName(in instancePath, out nasId);
                 var nas = NasUtil.GetNasInfo(nasId);
-                var installedSofware = new Software.SoftwareIdentity(nas);
-                instances.Add(installedSofware.GetInstance());
+                var installedSoftware = new Software.SoftwareIdentity(nas);
+                instances.Add(installedSoftware.GetInstance());
             }
 
             return instances;
