@@ -69,7 +69,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping
         return lun;
       }
       // Status 6 is returned to the client when no LUN has that NAA.
-      throw new ProviderException(string.Format("No such LUN({0}).", naa), 6);
+      throw new ProviderException(string.Format("No such LUN({0}).", naa), CimStatus.NotFound);
     }
   }
 }

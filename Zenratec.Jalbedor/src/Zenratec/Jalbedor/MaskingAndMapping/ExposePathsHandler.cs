@@ -45,7 +45,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping
         return new iSCSI.ExposePathsHandlerDelegate(nas).CreateSpc(input, output);
       } else if (controllers.Count != 1) {
         // More than one controller is rejected with status 4.
-        throw new ProviderException("'ProtocolControllers' should contain exactly one element.", 4);
+        throw new ProviderException("'ProtocolControllers' should contain exactly one element.", CimStatus.InvalidParameter);
       }
       var spc = controllers[0];
 

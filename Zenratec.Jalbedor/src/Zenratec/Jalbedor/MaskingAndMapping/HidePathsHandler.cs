@@ -36,7 +36,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping
       var controllers = (List<CimObjectPath>)input["ProtocolControllers"];
       // Exactly one controller is required; zero or several give status 4.
       if (controllers.Count != 1) {
-        throw new ProviderException("'ProtocolControllers' should contain exactly one element.", 4);
+        throw new ProviderException("'ProtocolControllers' should contain exactly one element.", CimStatus.InvalidParameter);
       }
       var spc = controllers[0];
 
