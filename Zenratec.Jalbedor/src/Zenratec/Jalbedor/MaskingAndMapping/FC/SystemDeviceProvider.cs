@@ -20,12 +20,12 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
             foreach (var nasInfo in NasUtil.GetNasInfoList()) {
                 StorageSystem system = new StorageSystem(nasInfo);
 
-                // The map key is the pool, and the controller is built from that pool and the
-                // entry's WWPN, so each pool yields its own controller.
+                // The map key is the initiator WWPN and the value the target port it is seen on, so
+                // each initiator yields its own controller.
                 foreach (var pair in LorvitoClients.Get(nasInfo).GetFcInitiatorMap()) {
-                    string pool = pair.Key;
-                    string wwpn = pair.Value.Wwpn;
-                    SCSIProtocolController controller = new SCSIProtocolController(nasInfo, wwpn, pool);
+                    string initiatorWwpn = pair.Key;
+                    string targetWwpn = pair.Value.Wwpn;
+                    SCSIProtocolController controller = new SCSIProtocolController(nasInfo, targetWwpn, initiatorWwpn);
 
                     instances.Add(new SystemDevice(system, controller).GetInstance());
                 }
