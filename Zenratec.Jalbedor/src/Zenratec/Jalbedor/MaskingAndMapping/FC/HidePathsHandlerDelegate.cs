@@ -35,7 +35,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
             LunInfo lun = ControllerConfigurationService.FindLun(nas, luNames);
 
             // Throws when no group maps the LUN.
-            FcGroup fcGroup = FindGroupIndex(lun.Index);
+            FcGroup fcGroup = FindGroup(lun.Index);
             uint groupIndex = DownwardCompatibilitySupport
                     .renameFcGroup(lorvito, lun.Index, fcGroup);
 
@@ -65,18 +65,18 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.FC
             return 0;
         }
 
-        private FcGroup FindGroupIndex(uint targetIndex)
+        private FcGroup FindGroup(uint lunIndex)
         {
             IList<FcGroup> fcGroupList = lorvito.GetFcGroupList();
             foreach (FcGroup fcGroup in fcGroupList)
             {
                 foreach (int fcLunIndex in fcGroup.LunIndex)
                 {
-                    if (targetIndex == fcLunIndex) return fcGroup;
+                    if (lunIndex == fcLunIndex) return fcGroup;
                 }
             }
 
-            throw new ProviderException($"No such LUN({targetIndex}).");
+            throw new ProviderException($"No such LUN({lunIndex}).");
         }
     }
 }
