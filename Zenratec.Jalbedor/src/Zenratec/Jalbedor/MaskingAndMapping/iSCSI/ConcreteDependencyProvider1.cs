@@ -28,14 +28,14 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				// reaches two targets yields two controllers.
 				foreach (var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
 				{
-					var initiatorWwpn = perInitiator.Key;
+					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
 
 					foreach(string ips in targetInfo.Iqn.Values)
 					{
 						var dependent = new SCSIProtocolController( nas,
 						                                            ips,
-						                                            initiatorWwpn );
+						                                            initiatorIqn );
 
 						instances.Add( new ConcreteDependency1( antecedent, dependent ).GetInstance() );
 					}               

@@ -22,9 +22,9 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				var antecedent = new StorageHardwareIDManagementService( nas );
 				var iscsiInitiatorMap = LorvitoClients.Get( nas ).GetIscsiInitiatorMap();
 				
-				foreach (string initiatorWwpn in iscsiInitiatorMap.Keys)
+				foreach (string initiatorIqn in iscsiInitiatorMap.Keys)
 				{
-					var dependent = new StorageHardwareID( nas, initiatorWwpn );
+					var dependent = new StorageHardwareID( nas, initiatorIqn );
 					instances.Add( new ConcreteDependency2( antecedent, dependent ).GetInstance() );
 				}
 			}
@@ -48,9 +48,9 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				var nas = NasUtil.GetNasInfo( serialNumber );
 				var iscsiInitiatorMap = LorvitoClients.Get( nas ).GetIscsiInitiatorMap();
 
-				foreach (string initiatorWwpn in iscsiInitiatorMap.Keys)
+				foreach (string initiatorIqn in iscsiInitiatorMap.Keys)
 				{
-					instances.Add( new StorageHardwareID( nas, initiatorWwpn ).GetInstance() );
+					instances.Add( new StorageHardwareID( nas, initiatorIqn ).GetInstance() );
 				}
 			}
 
@@ -59,10 +59,10 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageHardwareIDManagementService))) return instances;
 
 				string serialNumber;
-				string initiatorWwpn;
+				string initiatorIqn;
 				// Only the serial number is needed here; each appliance has a single management
 				// service, whatever the initiator.
-				StorageHardwareID.ParseInstanceID(in instancePath, out serialNumber, out initiatorWwpn);
+				StorageHardwareID.ParseInstanceID(in instancePath, out serialNumber, out initiatorIqn);
 				var nas = NasUtil.GetNasInfo( serialNumber );
 
 				instances.Add( new StorageHardwareIDManagementService( nas ).GetInstance());

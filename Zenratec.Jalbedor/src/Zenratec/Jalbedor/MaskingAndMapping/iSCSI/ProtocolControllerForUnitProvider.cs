@@ -25,9 +25,9 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				var api = LorvitoClients.Get( nas );
 				foreach (var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
 				{
-					var initiatorWwpn = perInitiator.Key;
+					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
-					var protocolController = new SCSIProtocolController( nas, targetInfo.MainIqn, initiatorWwpn );
+					var protocolController = new SCSIProtocolController( nas, targetInfo.MainIqn, initiatorIqn );
 					foreach (uint lunIndex in targetInfo.MappedLun)
 					{
 						var storageVolume = new StorageVolume( nas, lunIndex );
@@ -77,13 +77,13 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				IscsiLunInfo iscsiLunInfo = api.GetIscsiLunInfo( lunIndex );
 				foreach ( var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
 				{
-					var initiatorWwpn = perInitiator.Key;
+					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
 					// Mapping entries are keyed by target index, which ties the LUN to targets
 					// through each initiator's target info.
 					if(iscsiLunInfo.MappingTarget.ContainsKey(targetInfo.Index))
 					{
-					var protocolController = new SCSIProtocolController( nas, targetInfo.MainIqn, initiatorWwpn );
+					var protocolController = new SCSIProtocolController( nas, targetInfo.MainIqn, initiatorIqn );
 					instances.Add( protocolController.GetInstance() );
 					}
 				}

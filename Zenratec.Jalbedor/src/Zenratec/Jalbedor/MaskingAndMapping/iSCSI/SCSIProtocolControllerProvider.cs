@@ -23,11 +23,11 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 			{
 				foreach (var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
 				{
-					var initiatorWwpn = perInitiator.Key;
+					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
 					foreach(var ips in targetInfo.Iqn.Values)
 					{
-						var controller = new SCSIProtocolController( nas, ips, initiatorWwpn );
+						var controller = new SCSIProtocolController( nas, ips, initiatorIqn );
 						instances.Add( controller.GetInstance() );
 					}
 				}

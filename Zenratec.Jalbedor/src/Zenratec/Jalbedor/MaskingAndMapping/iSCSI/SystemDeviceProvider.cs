@@ -21,13 +21,13 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				var storageSystem = new StorageSystem(nas);
 				foreach (var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
 				{
-					var initiatorWwpn = perInitiator.Key;
+					var initiatorIqn = perInitiator.Key;
 					// One controller per target IQN, as the controller provider lists them.
 					foreach (var targetIqn in perInitiator.Value.Iqn.Values)
 					{
 						var sPCC = new SCSIProtocolController(nas,
 													            targetIqn,
-																initiatorWwpn);
+																initiatorIqn);
 
 						instances.Add( new SystemDevice( storageSystem, sPCC ).GetInstance() );
 					}
