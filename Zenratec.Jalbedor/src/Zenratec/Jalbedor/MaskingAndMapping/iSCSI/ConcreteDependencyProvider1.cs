@@ -31,10 +31,10 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
 
-					foreach(string ips in targetInfo.Iqn.Values)
+					foreach(string targetIqn in targetInfo.Iqn.Values)
 					{
 						var dependent = new SCSIProtocolController( nas,
-						                                            ips,
+						                                            targetIqn,
 						                                            initiatorIqn );
 
 						instances.Add( new ConcreteDependency1( antecedent, dependent ).GetInstance() );

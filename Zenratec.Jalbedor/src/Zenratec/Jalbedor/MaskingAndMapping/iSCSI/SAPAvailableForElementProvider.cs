@@ -24,18 +24,18 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 			{
 				foreach (var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
 				{
-					var initiatorWwpn = perInitiator.Key;
+					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
 
-					foreach(var ipsEntryPair in targetInfo.Iqn)
+					foreach(var iqnEntry in targetInfo.Iqn)
 					{
-						var ips = ipsEntryPair.Value;
+						var targetIqn = iqnEntry.Value;
 						var availableSAP = new iSCSIProtocolEndpoint( nas,
-						                                             ips);
+						                                             targetIqn);
 						
 						var managedElement = new SCSIProtocolController( nas,
-						                                                 ips,
-						                                                 initiatorWwpn );
+						                                                 targetIqn,
+						                                                 initiatorIqn );
 
 						instances.Add( new SAPAvailableForElement( availableSAP, managedElement ).GetInstance() );
 					}               
@@ -49,30 +49,30 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 																 string resultClass, string role, string resultRole)
 		{
 			var instances = new List<CimInstance>();
-			String ips, systemName;
+			String targetIqn, systemName;
 
 			if (iSCSIProtocolEndpoint.Is( instancePath ))
 			{
 				if (!CimSchemaUtil.IsAssignable(resultClass, typeof(SCSIProtocolController))) return instances;
 
 				// The endpoint path gives the target IQN and the appliance it belongs to.
-				iSCSIProtocolEndpoint.ParseName (ref instancePath, out ips);
+				iSCSIProtocolEndpoint.ParseName (ref instancePath, out targetIqn);
 				iSCSIProtocolEndpoint.ParseSystemName (ref instancePath, out systemName);
 				var nas = NasUtil.GetNasInfo( systemName );
 
 				foreach(var perInitiator in LorvitoClients.Get(nas).GetIscsiInitiatorMap())
 				{
-					var initiatorWwpn = perInitiator.Key;
+					var initiatorIqn = perInitiator.Key;
 					var tInfo = perInitiator.Value;
 					// An initiator matches when any of its target IQNs equals the endpoint's; its
 					// controller for that IQN is returned, as EnumInstances pairs them.
-					if(tInfo.Iqn.Values.Contains(ips))
+					if(tInfo.Iqn.Values.Contains(targetIqn))
 					{
-						foreach(var ipsEntry in tInfo.Iqn.Where(entry => entry.Value == ips))
+						foreach(var iqnEntry in tInfo.Iqn.Where(entry => entry.Value == targetIqn))
 						{
 							var protocolController = new SCSIProtocolController( nas, 
-																				ipsEntry.Value,
-																			    initiatorWwpn );
+																				iqnEntry.Value,
+																			    initiatorIqn );
 							instances.Add(protocolController.GetInstance());
 						}
 					}
@@ -82,17 +82,15 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 			if(SCSIProtocolController.Is(instancePath))
 			{
 				if (!CimSchemaUtil.IsAssignable(resultClass, typeof(iSCSIProtocolEndpoint))) return instances;
-				string initiatorWwpn, serialNumber;
-				// ParseDeviceID returns the target part first, so initiatorWwpn holds the target
-				// IQN here and ips holds the initiator.
-				SCSIProtocolController.ParseDeviceID(in instancePath, out initiatorWwpn, out ips);
+				string initiatorIqn, serialNumber;
+				SCSIProtocolController.ParseDeviceID(in instancePath, out targetIqn, out initiatorIqn);
 				SCSIProtocolController.ParseSystemName(in instancePath, out serialNumber);
 				var nas = NasUtil.GetNasInfo( serialNumber );
 				// Target lookup keyed by the first DeviceID segment.
-				var targetInfo = LorvitoClients.Get(nas).GetIscsiTargetInfo(initiatorWwpn);
-				foreach(var ipsEntry in targetInfo.Iqn.Where(entry => entry.Value == initiatorWwpn))
+				var targetInfo = LorvitoClients.Get(nas).GetIscsiTargetInfo(targetIqn);
+				foreach(var iqnEntry in targetInfo.Iqn.Where(entry => entry.Value == targetIqn))
 				{
-					var sap = new iSCSIProtocolEndpoint( nas, ipsEntry.Value );
+					var sap = new iSCSIProtocolEndpoint( nas, iqnEntry.Value );
 					instances.Add( sap.GetInstance() );
 				}
 			}

@@ -25,9 +25,9 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				{
 					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
-					foreach(var ips in targetInfo.Iqn.Values)
+					foreach(var targetIqn in targetInfo.Iqn.Values)
 					{
-						var controller = new SCSIProtocolController( nas, ips, initiatorIqn );
+						var controller = new SCSIProtocolController( nas, targetIqn, initiatorIqn );
 						instances.Add( controller.GetInstance() );
 					}
 				}
