@@ -22,7 +22,6 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 
 			foreach (NasInfo nas in NasUtil.GetNasInfoList())
 			{
-				var api = LorvitoClients.Get( nas );
 				foreach (var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
 				{
 					var initiatorIqn = perInitiator.Key;
@@ -49,9 +48,8 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageVolume))) return instances;
 				
 				String targetIqn, serialNumber;
-				// The second out value is overwritten by ParseSystemName on the next line; only
-				// the target IQN is kept from DeviceID.
-				SCSIProtocolController.ParseDeviceID(in instancePath, out targetIqn, out serialNumber);
+				// Only the target IQN is kept from DeviceID.
+				SCSIProtocolController.ParseDeviceID(in instancePath, out targetIqn, out _);
 				SCSIProtocolController.ParseSystemName(in instancePath, out serialNumber);
 				
 				var nas = NasUtil.GetNasInfo( serialNumber );
@@ -75,7 +73,7 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				var nas = NasUtil.GetNasInfo( serialNumber );
 				var api = LorvitoClients.Get( nas );
 				IscsiLunInfo iscsiLunInfo = api.GetIscsiLunInfo( lunIndex );
-				foreach ( var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
+				foreach ( var perInitiator in api.GetIscsiInitiatorMap())
 				{
 					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
