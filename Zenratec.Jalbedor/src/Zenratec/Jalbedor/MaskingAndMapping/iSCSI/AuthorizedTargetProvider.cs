@@ -12,9 +12,9 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
     {
       var list = new List<CimInstance>();
       foreach (var nas in NasUtil.GetNasInfoList()) {
-        foreach (var map in LorvitoClients.Get(nas).GetIscsiInitiatorMap()) {
-          var iqn = map.Key;
-          var targetInfo = map.Value;
+        foreach (var entry in LorvitoClients.Get(nas).GetIscsiInitiatorMap()) {
+          var iqn = entry.Key;
+          var targetInfo = entry.Value;
           var privilege = new AuthorizedPrivilege(nas, iqn);
           // An initiator mapped to several targets yields one controller, and one association, per
           // target IQN.

@@ -43,10 +43,10 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageClientSettingData))) return instances;
 				
 				string systemName;
-				string deviceId;
+				string initiatorIqn;
 				// Only the serial number is used; the setting data depends on the appliance, not
 				// on the initiator.
-				StorageHardwareID.ParseInstanceID(in instancePath, out systemName, out deviceId);
+				StorageHardwareID.ParseInstanceID(in instancePath, out systemName, out initiatorIqn);
 				var nas = NasUtil.GetNasInfo( systemName );
 
 				instances.Add( new StorageClientSettingData( nas ).GetInstance() );

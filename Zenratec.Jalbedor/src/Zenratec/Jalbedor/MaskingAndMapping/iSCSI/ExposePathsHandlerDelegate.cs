@@ -33,8 +33,8 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 			var lun = ControllerConfigurationService.FindLun( nas, names );
 			// Target name from the local clock to the millisecond, for example
 			// "jalbedor20240102030405678"; two calls in the same millisecond get the same name.
-			var nableGateway = "jalbedor" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
-			var mainIqn = this.lorvito.CreateIscsiTarget( nableGateway, nableGateway, lun.Controller ).MainIqn;
+			var targetName = "jalbedor" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+			var mainIqn = this.lorvito.CreateIscsiTarget( targetName, targetName, lun.Controller ).MainIqn;
 
 			foreach (var initiatorPortID in initiatorPortIDs)
 			{

@@ -25,11 +25,11 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 					// One controller per target IQN, as the controller provider lists them.
 					foreach (var targetIqn in perInitiator.Value.Iqn.Values)
 					{
-						var sPCC = new SCSIProtocolController(nas,
+						var controller = new SCSIProtocolController(nas,
 													            targetIqn,
 																initiatorIqn);
 
-						instances.Add( new SystemDevice( storageSystem, sPCC ).GetInstance() );
+						instances.Add( new SystemDevice( storageSystem, controller ).GetInstance() );
 					}
 				}
 			}
