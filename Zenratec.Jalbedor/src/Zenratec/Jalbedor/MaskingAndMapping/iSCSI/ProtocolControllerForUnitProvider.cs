@@ -22,12 +22,11 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 
 			foreach (NasInfo nas in NasUtil.GetNasInfoList())
 			{
-				var api = LorvitoClients.Get( nas );
 				foreach (var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
 				{
-					var initiatorWwpn = perInitiator.Key;
+					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
-					var protocolController = new SCSIProtocolController( nas, targetInfo.MainIqn, initiatorWwpn );
+					var protocolController = new SCSIProtocolController( nas, targetInfo.MainIqn, initiatorIqn );
 					foreach (uint lunIndex in targetInfo.MappedLun)
 					{
 						var storageVolume = new StorageVolume( nas, lunIndex );
@@ -49,9 +48,8 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				if (!CimSchemaUtil.IsAssignable(resultClass, typeof(StorageVolume))) return instances;
 				
 				String targetIqn, serialNumber;
-				// The second out value is overwritten by ParseSystemName on the next line; only
-				// the target IQN is kept from DeviceID.
-				SCSIProtocolController.ParseDeviceID(in instancePath, out targetIqn, out serialNumber);
+				// Only the target IQN is kept from DeviceID.
+				SCSIProtocolController.ParseDeviceID(in instancePath, out targetIqn, out _);
 				SCSIProtocolController.ParseSystemName(in instancePath, out serialNumber);
 				
 				var nas = NasUtil.GetNasInfo( serialNumber );
@@ -75,15 +73,15 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 				var nas = NasUtil.GetNasInfo( serialNumber );
 				var api = LorvitoClients.Get( nas );
 				IscsiLunInfo iscsiLunInfo = api.GetIscsiLunInfo( lunIndex );
-				foreach ( var perInitiator in LorvitoClients.Get( nas ).GetIscsiInitiatorMap())
+				foreach ( var perInitiator in api.GetIscsiInitiatorMap())
 				{
-					var initiatorWwpn = perInitiator.Key;
+					var initiatorIqn = perInitiator.Key;
 					var targetInfo = perInitiator.Value;
 					// Mapping entries are keyed by target index, which ties the LUN to targets
 					// through each initiator's target info.
 					if(iscsiLunInfo.MappingTarget.ContainsKey(targetInfo.Index))
 					{
-					var protocolController = new SCSIProtocolController( nas, targetInfo.MainIqn, initiatorWwpn );
+					var protocolController = new SCSIProtocolController( nas, targetInfo.MainIqn, initiatorIqn );
 					instances.Add( protocolController.GetInstance() );
 					}
 				}
