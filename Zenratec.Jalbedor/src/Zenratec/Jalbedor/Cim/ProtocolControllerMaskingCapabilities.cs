@@ -20,19 +20,19 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["AttachDeviceSupported"] = (CimData)this.AttachDeviceSupported;
-            ret["ClientSelectableDeviceNumbers"] = (CimData)this.ClientSelectableDeviceNumbers;
-            ret["CreateProtocolControllerSupported"] = (CimData)this.CreateProtocolControllerSupported;
-            ret["ExposePathsSupported"] = (CimData)this.ExposePathsSupported;
-            ret["OneHardwareIDPerView"] = (CimData)this.OneHardwareIDPerView;
-            ret["PortsPerView"] = (CimData)this.PortsPerView;
-            ret["PrivilegeDeniedSupported"] = (CimData)this.PrivilegeDeniedSupported;
-            ret["SPCAllowsNoInitiators"] = (CimData)this.SPCAllowsNoInitiators;
-            ret["SPCAllowsNoLUs"] = (CimData)this.SPCAllowsNoLUs;
-            ret["SPCAllowsNoTargets"] = (CimData)this.SPCAllowsNoTargets;
-            ret["SPCSupportsDefaultViews"] = (CimData)this.SPCSupportsDefaultViews;
-            ret["UniqueUnitNumbersPerPort"] = (CimData)this.UniqueUnitNumbersPerPort;
-            ret["ValidHardwareIdTypes"] = (CimData)this.ValidHardwareIdTypes;
+            ret["AttachDeviceSupported"] = this.AttachDeviceSupported;
+            ret["ClientSelectableDeviceNumbers"] = this.ClientSelectableDeviceNumbers;
+            ret["CreateProtocolControllerSupported"] = this.CreateProtocolControllerSupported;
+            ret["ExposePathsSupported"] = this.ExposePathsSupported;
+            ret["OneHardwareIDPerView"] = this.OneHardwareIDPerView;
+            ret["PortsPerView"] = this.PortsPerView;
+            ret["PrivilegeDeniedSupported"] = this.PrivilegeDeniedSupported;
+            ret["SPCAllowsNoInitiators"] = this.SPCAllowsNoInitiators;
+            ret["SPCAllowsNoLUs"] = this.SPCAllowsNoLUs;
+            ret["SPCAllowsNoTargets"] = this.SPCAllowsNoTargets;
+            ret["SPCSupportsDefaultViews"] = this.SPCSupportsDefaultViews;
+            ret["UniqueUnitNumbersPerPort"] = this.UniqueUnitNumbersPerPort;
+            ret["ValidHardwareIdTypes"] = this.ValidHardwareIdTypes;
 
             return ret;
         }

@@ -14,9 +14,9 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["NameFormat"] = (CimData)this.NameFormat;
-            ret["OtherTypeDescription"] = (CimData)this.OtherTypeDescription;
-            ret["ProtocolIFType"] = (CimData)this.ProtocolIFType;
+            ret["NameFormat"] = this.NameFormat;
+            ret["OtherTypeDescription"] = this.OtherTypeDescription;
+            ret["ProtocolIFType"] = this.ProtocolIFType;
 
             return ret;
         }

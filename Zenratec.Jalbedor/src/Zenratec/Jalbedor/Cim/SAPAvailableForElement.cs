@@ -13,8 +13,8 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimObjectPath GetObjectPath() {
             var ret = base.GetObjectPath();
 
-            ret["AvailableSAP"] = (CimData)this.AvailableSAP.GetObjectPath();
-            ret["ManagedElement"] = (CimData)this.ManagedElement.GetObjectPath();
+            ret["AvailableSAP"] = this.AvailableSAP.GetObjectPath();
+            ret["ManagedElement"] = this.ManagedElement.GetObjectPath();
 
             return ret;
         }

@@ -11,7 +11,7 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["NameFormat"] = (CimData)this.NameFormat;
+            ret["NameFormat"] = this.NameFormat;
 
             return ret;
         }

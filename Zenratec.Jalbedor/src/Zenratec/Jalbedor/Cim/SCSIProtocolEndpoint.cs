@@ -12,8 +12,8 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["ConnectionType"] = (CimData)this.ConnectionType;
-            ret["Role"] = (CimData)this.Role;
+            ret["ConnectionType"] = this.ConnectionType;
+            ret["Role"] = this.Role;
 
             return ret;
         }

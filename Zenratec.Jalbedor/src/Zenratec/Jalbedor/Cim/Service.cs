@@ -21,10 +21,10 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimObjectPath GetObjectPath() {
             var ret = base.GetObjectPath();
 
-            ret["CreationClassName"] = (CimData)this.CreationClassName;
-            ret["Name"] = (CimData)this.Name;
-            ret["SystemCreationClassName"] = (CimData)this.SystemCreationClassName;
-            ret["SystemName"] = (CimData)this.SystemName;
+            ret["CreationClassName"] = this.CreationClassName;
+            ret["Name"] = this.Name;
+            ret["SystemCreationClassName"] = this.SystemCreationClassName;
+            ret["SystemName"] = this.SystemName;
 
             return ret;
         }
@@ -35,8 +35,8 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["Started"] = (CimData)this.Started;
-            ret["StartMode"] = (CimData)this.StartMode;
+            ret["Started"] = this.Started;
+            ret["StartMode"] = this.StartMode;
 
             return ret;
         }

@@ -15,10 +15,10 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimObjectPath GetObjectPath() {
             var ret = base.GetObjectPath();
 
-            ret["CreationClassName"] = (CimData)this.CreationClassName;
-            ret["Name"] = (CimData)this.Name;
-            ret["SystemCreationClassName"] = (CimData)this.SystemCreationClassName;
-            ret["SystemName"] = (CimData)this.SystemName;
+            ret["CreationClassName"] = this.CreationClassName;
+            ret["Name"] = this.Name;
+            ret["SystemCreationClassName"] = this.SystemCreationClassName;
+            ret["SystemName"] = this.SystemName;
 
             return ret;
         }

@@ -12,7 +12,7 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["DefaultSetting"] = (CimData)this.DefaultSetting;
+            ret["DefaultSetting"] = this.DefaultSetting;
             
             return ret;
         }

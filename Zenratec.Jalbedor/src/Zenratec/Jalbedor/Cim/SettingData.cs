@@ -10,7 +10,7 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimObjectPath GetObjectPath() {
             var ret = base.GetObjectPath();
 
-            ret["InstanceID"] = (CimData)this.InstanceID;
+            ret["InstanceID"] = this.InstanceID;
 
             return ret;
         }

@@ -12,7 +12,7 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimObjectPath GetObjectPath() {
             var ret = base.GetObjectPath();
 
-            ret["InstanceID"] = (CimData)this.InstanceID;
+            ret["InstanceID"] = this.InstanceID;
 
             return ret;
         }
@@ -20,8 +20,8 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["Manufacturer"] = (CimData)this.Manufacturer;
-            ret["VersionString"] = (CimData)this.VersionString;
+            ret["Manufacturer"] = this.Manufacturer;
+            ret["VersionString"] = this.VersionString;
 
             return ret;
         }

@@ -37,15 +37,15 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["DataRedundancyDefault"] = (CimData)this.DataRedundancyDefault;
-            ret["DataRedundancyMax"] = (CimData)this.DataRedundancyMax;
-            ret["DataRedundancyMin"] = (CimData)this.DataRedundancyMin;
-            ret["ElementType"] = (CimData)this.ElementType;
-            ret["NoSinglePointOfFailure"] = (CimData)this.NoSinglePointOfFailure;
-            ret["NoSinglePointOfFailureDefault"] = (CimData)this.NoSinglePointOfFailureDefault;
-            ret["PackageRedundancyDefault"] = (CimData)this.PackageRedundancyDefault;
-            ret["PackageRedundancyMax"] = (CimData)this.PackageRedundancyMax;
-            ret["PackageRedundancyMin"] = (CimData)this.PackageRedundancyMin;
+            ret["DataRedundancyDefault"] = this.DataRedundancyDefault;
+            ret["DataRedundancyMax"] = this.DataRedundancyMax;
+            ret["DataRedundancyMin"] = this.DataRedundancyMin;
+            ret["ElementType"] = this.ElementType;
+            ret["NoSinglePointOfFailure"] = this.NoSinglePointOfFailure;
+            ret["NoSinglePointOfFailureDefault"] = this.NoSinglePointOfFailureDefault;
+            ret["PackageRedundancyDefault"] = this.PackageRedundancyDefault;
+            ret["PackageRedundancyMax"] = this.PackageRedundancyMax;
+            ret["PackageRedundancyMin"] = this.PackageRedundancyMin;
 
             return ret;
         }

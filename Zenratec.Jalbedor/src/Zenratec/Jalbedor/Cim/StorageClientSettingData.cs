@@ -13,7 +13,7 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {    
             var ret = base.GetInstance();
 
-            ret["ClientTypes"] = (CimData)this.ClientTypes;
+            ret["ClientTypes"] = this.ClientTypes;
             
             return ret;
         }

@@ -9,8 +9,8 @@ namespace Zenratec.Jalbedor.Cim {
     public class StorageConfigurationCapabilities : Capabilities {
 
         /// <summary>
-        /// Each list may be null; the cast runs regardless, so null lists still appear under their
-        /// keys.
+        /// Each list may be null; the conversion runs regardless, so null lists still appear under
+        /// their keys.
         /// </summary>
         public List<ushort> SupportedAsynchronousActions { get; set; }
 
@@ -28,12 +28,12 @@ namespace Zenratec.Jalbedor.Cim {
             var ret = base.GetInstance();
 
             // Order of assignment has no effect; each key is written once.
-            ret["SupportedAsynchronousActions"] = (CimData)this.SupportedAsynchronousActions;
-            ret["SupportedCopyTypes"] = (CimData)this.SupportedCopyTypes;
-            ret["SupportedStorageElementFeatures"] = (CimData)this.SupportedStorageElementFeatures;
-            ret["SupportedStorageElementTypes"] = (CimData)this.SupportedStorageElementTypes;
-            ret["SupportedStoragePoolFeatures"] = (CimData)this.SupportedStoragePoolFeatures;
-            ret["SupportedSynchronousActions"] = (CimData)this.SupportedSynchronousActions;
+            ret["SupportedAsynchronousActions"] = this.SupportedAsynchronousActions;
+            ret["SupportedCopyTypes"] = this.SupportedCopyTypes;
+            ret["SupportedStorageElementFeatures"] = this.SupportedStorageElementFeatures;
+            ret["SupportedStorageElementTypes"] = this.SupportedStorageElementTypes;
+            ret["SupportedStoragePoolFeatures"] = this.SupportedStoragePoolFeatures;
+            ret["SupportedSynchronousActions"] = this.SupportedSynchronousActions;
 
             return ret;
         }

@@ -46,20 +46,20 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["Access"] = (CimData)this.Access;
-            ret["BlockSize"] = (CimData)this.BlockSize;
-            ret["ConsumableBlocks"] = (CimData)this.ConsumableBlocks;
-            ret["DataRedundancy"] = (CimData)this.DataRedundancy;
-            ret["DeltaReservation"] = (CimData)this.DeltaReservation;
-            ret["ExtentDiscriminator"] = (CimData)this.ExtentDiscriminator;
-            ret["ExtentStatus"] = (CimData)this.ExtentStatus;
-            ret["IsBasedOnUnderlyingRedundancy"] = (CimData)this.IsBasedOnUnderlyingRedundancy;
-            ret["NameFormat"] = (CimData)this.NameFormat;
-            ret["NameNamespace"] = (CimData)this.NameNamespace;
-            ret["NoSinglePointOfFailure"] = (CimData)this.NoSinglePointOfFailure;
-            ret["NumberOfBlocks"] = (CimData)this.NumberOfBlocks;
-            ret["PackageRedundancy"] = (CimData)this.PackageRedundancy;
-            ret["Primordial"] = (CimData)this.Primordial;
+            ret["Access"] = this.Access;
+            ret["BlockSize"] = this.BlockSize;
+            ret["ConsumableBlocks"] = this.ConsumableBlocks;
+            ret["DataRedundancy"] = this.DataRedundancy;
+            ret["DeltaReservation"] = this.DeltaReservation;
+            ret["ExtentDiscriminator"] = this.ExtentDiscriminator;
+            ret["ExtentStatus"] = this.ExtentStatus;
+            ret["IsBasedOnUnderlyingRedundancy"] = this.IsBasedOnUnderlyingRedundancy;
+            ret["NameFormat"] = this.NameFormat;
+            ret["NameNamespace"] = this.NameNamespace;
+            ret["NoSinglePointOfFailure"] = this.NoSinglePointOfFailure;
+            ret["NumberOfBlocks"] = this.NumberOfBlocks;
+            ret["PackageRedundancy"] = this.PackageRedundancy;
+            ret["Primordial"] = this.Primordial;
 
             return ret;
         }

@@ -12,8 +12,8 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["IDType"] = (CimData)this.IDType;
-            ret["StorageID"] = (CimData)this.StorageID;
+            ret["IDType"] = this.IDType;
+            ret["StorageID"] = this.StorageID;
 
             return ret;
         }

@@ -19,7 +19,7 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimObjectPath GetObjectPath() {
             var ret = base.GetObjectPath();
 
-            ret["InstanceID"] = (CimData)this.InstanceID;
+            ret["InstanceID"] = this.InstanceID;
 
             return ret;
         }
@@ -27,13 +27,13 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["PoolID"] = (CimData)this.PoolID;
-            ret["Primordial"] = (CimData)this.Primordial;
-            ret["RemainingManagedSpace"] = (CimData)this.RemainingManagedSpace;
-            ret["SpaceLimit"] = (CimData)this.SpaceLimit;
-            ret["SpaceLimitDetermination"] = (CimData)this.SpaceLimitDetermination;
-            ret["TotalManagedSpace"] = (CimData)this.TotalManagedSpace;
-            ret["Usage"] = (CimData)this.Usage;
+            ret["PoolID"] = this.PoolID;
+            ret["Primordial"] = this.Primordial;
+            ret["RemainingManagedSpace"] = this.RemainingManagedSpace;
+            ret["SpaceLimit"] = this.SpaceLimit;
+            ret["SpaceLimitDetermination"] = this.SpaceLimitDetermination;
+            ret["TotalManagedSpace"] = this.TotalManagedSpace;
+            ret["Usage"] = this.Usage;
 
             return ret;
         }

@@ -33,14 +33,14 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["DataRedundancyGoal"] = (CimData)this.DataRedundancyGoal;
-            ret["DataRedundancyMax"] = (CimData)this.DataRedundancyMax;
-            ret["DataRedundancyMin"] = (CimData)this.DataRedundancyMin;
-            ret["NoSinglePointOfFailure"] = (CimData)this.NoSinglePointOfFailure;
-            ret["PackageRedundancyGoal"] = (CimData)this.PackageRedundancyGoal;
-            ret["PackageRedundancyMax"] = (CimData)this.PackageRedundancyMax;
-            ret["PackageRedundancyMin"] = (CimData)this.PackageRedundancyMin;
-            ret["ThinProvisionedPoolType"] = (CimData)this.ThinProvisionedPoolType;
+            ret["DataRedundancyGoal"] = this.DataRedundancyGoal;
+            ret["DataRedundancyMax"] = this.DataRedundancyMax;
+            ret["DataRedundancyMin"] = this.DataRedundancyMin;
+            ret["NoSinglePointOfFailure"] = this.NoSinglePointOfFailure;
+            ret["PackageRedundancyGoal"] = this.PackageRedundancyGoal;
+            ret["PackageRedundancyMax"] = this.PackageRedundancyMax;
+            ret["PackageRedundancyMin"] = this.PackageRedundancyMin;
+            ret["ThinProvisionedPoolType"] = this.ThinProvisionedPoolType;
 
             return ret;
         }

@@ -14,8 +14,8 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimObjectPath GetObjectPath() {
             var ret = base.GetObjectPath();
 
-            ret["Antecedent"] = (CimData)this.Antecedent.GetObjectPath();
-            ret["Dependent"] = (CimData)this.Dependent.GetObjectPath();            
+            ret["Antecedent"] = this.Antecedent.GetObjectPath();
+            ret["Dependent"] = this.Dependent.GetObjectPath();            
 
             return ret;
         }

@@ -9,7 +9,7 @@ namespace Zenratec.Jalbedor.Cim {
 
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
-            ret["ThinlyProvisioned"] = (CimData)this.ThinlyProvisioned;
+            ret["ThinlyProvisioned"] = this.ThinlyProvisioned;
 
             return ret;
         }

@@ -12,8 +12,8 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimObjectPath GetObjectPath() {
             var ret = base.GetObjectPath();
 
-            ret["CreationClassName"] = (CimData)this.CreationClassName;
-            ret["Name"] = (CimData)this.Name;
+            ret["CreationClassName"] = this.CreationClassName;
+            ret["Name"] = this.Name;
 
             return ret;
         }

@@ -14,8 +14,8 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimObjectPath GetObjectPath() {
             var ret = base.GetObjectPath();
 
-            ret["GroupComponent"] = (CimData)this.GroupComponent.GetObjectPath();
-            ret["PartComponent"] = (CimData)this.PartComponent.GetObjectPath();
+            ret["GroupComponent"] = this.GroupComponent.GetObjectPath();
+            ret["PartComponent"] = this.PartComponent.GetObjectPath();
 
             return ret;
         }

@@ -16,8 +16,8 @@ namespace Zenratec.Jalbedor.Cim {
         public override CimInstance GetInstance() {
             var ret = base.GetInstance();
 
-            ret["PortNumber"] = (CimData)this.PortNumber;
-            ret["ProtocolIFType"] = (CimData)this.ProtocolIFType;
+            ret["PortNumber"] = this.PortNumber;
+            ret["ProtocolIFType"] = this.ProtocolIFType;
 
             return ret;
         }
