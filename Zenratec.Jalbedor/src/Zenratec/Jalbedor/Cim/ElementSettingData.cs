@@ -17,10 +17,10 @@ namespace Zenratec.Jalbedor.Cim
         /// Maximum, minimum and pending start at 0, which is Unknown in each value class; current,
         /// default and next start as null.
         /// </summary>
-        public ushort? IsMaximum { get; set; } = 0;
-        public ushort? IsMinimum { get; set; } = 0;
+        public ushort? IsMaximum { get; set; } = IsMaximumValue.Unknown;
+        public ushort? IsMinimum { get; set; } = IsMinimumValue.Unknown;
         public ushort? IsNext { get; set; }
-        public ushort? IsPending { get; set; } = 0;
+        public ushort? IsPending { get; set; } = IsPendingValue.Unknown;
         #endregion
 
         #region Methods

@@ -9,7 +9,7 @@ namespace Zenratec.Jalbedor.Cim
         /// Defaults to 5, which is NotApplicable, so an element reports that state until it is set
         /// to Enabled 2.
         /// </summary>
-        public ushort? EnabledState { get; set; } = 5;
+        public ushort? EnabledState { get; set; } = EnabledStateValue.NotApplicable;
         #endregion
 
         #region Methods

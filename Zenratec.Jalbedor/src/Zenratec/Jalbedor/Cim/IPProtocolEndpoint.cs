@@ -9,7 +9,7 @@ namespace Zenratec.Jalbedor.Cim
         /// Defaults to 4096, which is IPv4; the address and the mask are stored as strings without
         /// any check.
         /// </summary>
-        public ushort? ProtocolIFType { get; set; } = 4096;
+        public ushort? ProtocolIFType { get; set; } = ProtocolIFTypeValue.IPv4;
         public string IPv4Address { get; set; }
         public string SubnetMask { get; set; }
         #endregion

@@ -60,7 +60,7 @@ namespace Zenratec.Jalbedor.Cim {
         /// </summary>
         public bool? ClientSelectableDeviceNumbers { get; set; } = true;
         public bool? OneHardwareIDPerView { get; set; } = false;
-        public ushort? PortsPerView { get; set; } = ((ushort)2);
+        public ushort? PortsPerView { get; set; } = PortsPerViewValue.OnePortPerView;
         public bool? PrivilegeDeniedSupported { get; set; } = false;
         public bool? SPCAllowsNoInitiators { get; set; } = false;
         public bool? SPCAllowsNoLUs { get; set; } = false;

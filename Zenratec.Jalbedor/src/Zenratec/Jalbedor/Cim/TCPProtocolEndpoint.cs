@@ -7,7 +7,7 @@ namespace Zenratec.Jalbedor.Cim {
     /// </summary>
     public class TCPProtocolEndpoint : ProtocolEndpoint {
         public uint? PortNumber { get; set; }
-        public ushort? ProtocolIFType { get; set; } = ((ushort)4111);
+        public ushort? ProtocolIFType { get; set; } = ProtocolIFTypeValue.TCP;
 
         /// <summary>
         /// Writes ProtocolIFType after the base record, so this class's value replaces the base's

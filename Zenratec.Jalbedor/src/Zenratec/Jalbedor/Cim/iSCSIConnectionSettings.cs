@@ -11,13 +11,13 @@ namespace Zenratec.Jalbedor.Cim
         /// 2 is NoDigest.
         /// </summary>
         public uint? MaxReceiveDataSegmentLength { get; set; } = 8192;
-        public ushort? PrimaryAuthenticationMethod { get; set; } = 5;
-        public ushort? PrimaryDataDigestMethod { get; set; } = 3;
-        public ushort? PrimaryHeaderDigestMethod { get; set; } = 3;
+        public ushort? PrimaryAuthenticationMethod { get; set; } = AuthenticationMethodValue.CHAP;
+        public ushort? PrimaryDataDigestMethod { get; set; } = PrimaryDigestMethodValue.CRC32C;
+        public ushort? PrimaryHeaderDigestMethod { get; set; } = PrimaryDigestMethodValue.CRC32C;
         public bool? RequestingMarkersOnReceive { get; set; } = false;
-        public ushort? SecondaryAuthenticationMethod { get; set; } = 3;
-        public ushort? SecondaryDataDigestMethod { get; set; } = 2;
-        public ushort? SecondaryHeaderDigestMethod { get; set; } = 2;
+        public ushort? SecondaryAuthenticationMethod { get; set; } = AuthenticationMethodValue.NoAuthentication;
+        public ushort? SecondaryDataDigestMethod { get; set; } = SecondaryDigestMethodValue.NoDigest;
+        public ushort? SecondaryHeaderDigestMethod { get; set; } = SecondaryDigestMethodValue.NoDigest;
         #endregion
 
         #region Methods
