@@ -1,5 +1,3 @@
-using Zenratec.Jalbedor.Cim;
-
 namespace Zenratec.Jalbedor.Cim
 {
     /// <summary>

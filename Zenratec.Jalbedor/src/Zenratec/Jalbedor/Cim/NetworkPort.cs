@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.Cim
 {

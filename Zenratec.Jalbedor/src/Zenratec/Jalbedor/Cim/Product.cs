@@ -1,5 +1,4 @@
 using System;
-using Zenratec.Jalbedor.Cim;
 
 namespace Zenratec.Jalbedor.Cim
 {
