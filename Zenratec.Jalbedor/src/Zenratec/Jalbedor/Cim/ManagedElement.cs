@@ -1,8 +1,8 @@
 namespace Zenratec.Jalbedor.Cim
 {
     /// <summary>
-    /// Root of the hierarchy shown here. InstanceID goes into the instance; NetworkPipe and
-    /// Privilege also put it into the path.
+    /// Root of the hierarchy shown here. InstanceID goes into the instance; classes keyed by it,
+    /// such as Capabilities, SettingData, StoragePool and NetworkPipe, also put it into the path.
     /// </summary>
     public class ManagedElement: CimClassBase
     {

@@ -10,8 +10,8 @@ namespace Zenratec.Jalbedor.Cim
         #region Properties
         public string IdentifyingNumber { set; get; }
         /// <summary>
-        /// Hides the Name inherited through ManagedElement's chain only when that chain declares
-        /// one; this Name is written only into the path.
+        /// ManagedElement declares no Name, so this one is Product's own; it is written only into
+        /// the path.
         /// </summary>
         public string Name { set; get; }
         public string Vendor { set; get; }
