@@ -27,26 +27,26 @@ namespace Zenratec.Jalbedor.JobControl
                 switch (poolInfo.Status)
                 {
                     case PoolStatus.Types.Value.Ready:
-                        JobState = 7;
+                        JobState = JobStateValue.Completed;
                         PercentComplete = 100;
-                        OperationalStatus = new List<ushort>() { 2, 17 };
+                        OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.Completed };
                         StatusDescriptions = new List<string>() { "OK", "Completed" };
                         break;
                     case PoolStatus.Types.Value.Creating:
-                        JobState = 4;
+                        JobState = JobStateValue.Running;
                         // This is a fixed placeholder value, because the pool exposes no real
                         // progress.
                         PercentComplete = 90;
-                        OperationalStatus = new List<ushort>() { 2, 11 };
+                        OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.InService };
                         StatusDescriptions = new List<string>() { "OK", "In Service" };
                         break;
                     default:
                         LOG.Error("Pool status: " + poolInfo.Status.ToString());
                         ErrorCode = 4369;
                         ErrorDescription = "Error";
-                        JobState = 10;
+                        JobState = JobStateValue.Exception;
                         PercentComplete = 100;
-                        OperationalStatus = new List<ushort>() { 6, 17 };
+                        OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, OperationalStatusValue.Completed };
                         StatusDescriptions = new List<string>() { "Error", "Completed" };
                         break;
                 }
@@ -60,9 +60,9 @@ namespace Zenratec.Jalbedor.JobControl
                 // rule as the LUN jobs.
                 ErrorCode = (ushort)(status >> 16);
                 ErrorDescription = criticalString;
-                JobState = 10;
+                JobState = JobStateValue.Exception;
                 PercentComplete = 100;
-                OperationalStatus = new List<ushort>() { 6, (ushort)ErrorCode };
+                OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, (ushort)ErrorCode };
                 StatusDescriptions = new List<string>() { "Error", ErrorDescription };
             }
         }

@@ -26,9 +26,9 @@ namespace Zenratec.Jalbedor.JobControl
                 PoolInfo poolInfo = LorvitoClients.Get(nas).GetPoolInfo(poolId);
 
                 {
-                    JobState = 4;
+                    JobState = JobStateValue.Running;
                     PercentComplete = 90;
-                    OperationalStatus = new List<ushort>() { 2, 11 };
+                    OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.InService };
                     StatusDescriptions = new List<string>() { "OK", "In Service" };
                 }
             }
@@ -36,13 +36,13 @@ namespace Zenratec.Jalbedor.JobControl
             {
                 // Status 6 from the lookup is taken to mean the pool is gone, which counts as
                 // completion. Any other ProviderException is rethrown to the caller.
-                if (ex.Status != 6)
+                if (ex.Status != CimStatus.NotFound)
                     throw ex;
 
                 {
-                    JobState = 7;
+                    JobState = JobStateValue.Completed;
                     PercentComplete = 100;
-                    OperationalStatus = new List<ushort>() { 2, 17 };
+                    OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.Completed };
                     StatusDescriptions = new List<string>() { "OK", "Completed" };
                 }
             }
@@ -55,9 +55,9 @@ namespace Zenratec.Jalbedor.JobControl
                 // into the description.
                 ErrorCode = (ushort)(status >> 16);
                 ErrorDescription = criticalString;
-                JobState = 10;
+                JobState = JobStateValue.Exception;
                 PercentComplete = 100;
-                OperationalStatus = new List<ushort>() { 6, (ushort)ErrorCode };
+                OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, (ushort)ErrorCode };
                 StatusDescriptions = new List<string>() { "Error", ErrorDescription };
             }
         }

@@ -29,18 +29,18 @@ namespace Zenratec.Jalbedor.JobControl
                 switch (lunInfo.Status)
                 {
                     case LunStatus.Types.Value.Ready:
-                        JobState = 7;
+                        JobState = JobStateValue.Completed;
                         PercentComplete = 100;
-                        OperationalStatus = new List<ushort>() { 2, 17 };
+                        OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.Completed };
                         StatusDescriptions = new List<string>() { "OK", "Completed" };
                         break;
                     case LunStatus.Types.Value.Processing:
-                        JobState = 4;
+                        JobState = JobStateValue.Running;
                         // CreationProgress is scaled by 100, so 0.42 gives 42. A full 1.0 is shown
                         // as 99, so a LUN still marked Processing never reports 100 before it
                         // reaches Ready.
                         PercentComplete = ((100 * lunInfo.CreationProgress) == 100) ? (ushort)99 : (ushort)(100 * lunInfo.CreationProgress);
-                        OperationalStatus = new List<ushort>() { 2, 11 };
+                        OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.InService };
                         StatusDescriptions = new List<string>() { "OK", "In Service" };
                         break;
                     default:
@@ -49,9 +49,9 @@ namespace Zenratec.Jalbedor.JobControl
                         // This one is 4353, the pool job uses 4369 and the modify job uses 4360.
                         ErrorCode = 4353;
                         ErrorDescription = "Error";
-                        JobState = 10;
+                        JobState = JobStateValue.Exception;
                         PercentComplete = 100;
-                        OperationalStatus = new List<ushort>() { 6, 17 };
+                        OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, OperationalStatusValue.Completed };
                         StatusDescriptions = new List<string>() { "Error", "Completed" };
                         break;
                 }
@@ -66,11 +66,11 @@ namespace Zenratec.Jalbedor.JobControl
                 // digits.
                 ErrorCode = (ushort)(status >> 16);
                 ErrorDescription = criticalString;
-                JobState = 10;
+                JobState = JobStateValue.Exception;
                 PercentComplete = 100;
                 // The second OperationalStatus entry is the derived error code rather than 17, so
                 // callers see the device's error class here.
-                OperationalStatus = new List<ushort>() { 6, (ushort)ErrorCode };
+                OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, (ushort)ErrorCode };
                 StatusDescriptions = new List<string>() { "Error", ErrorDescription };
             }
         }

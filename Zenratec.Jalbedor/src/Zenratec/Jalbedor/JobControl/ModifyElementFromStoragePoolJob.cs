@@ -26,17 +26,17 @@ namespace Zenratec.Jalbedor.JobControl
                 switch (lunInfo.Status)
                 {
                     case LunStatus.Types.Value.Ready:
-                        JobState = 7;
+                        JobState = JobStateValue.Completed;
                         PercentComplete = 100;
-                        OperationalStatus = new List<ushort>() { 2, 17 };
+                        OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.Completed };
                         StatusDescriptions = new List<string>() { "OK", "Completed" };
                         break;
                     case LunStatus.Types.Value.Processing:
-                        JobState = 4;
+                        JobState = JobStateValue.Running;
                         // Unlike the create job, a progress of 1.0 is reported as 100 here, not 0.
                         // A value above about 655 would wrap when cast to ushort.
                         PercentComplete = (ushort)(100 * lunInfo.CreationProgress);
-                        OperationalStatus = new List<ushort>() { 2, 11 };
+                        OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.InService };
                         StatusDescriptions = new List<string>() { "OK", "In Service" };
                         break;
                     default:
@@ -45,9 +45,9 @@ namespace Zenratec.Jalbedor.JobControl
                         // for the same situation.
                         ErrorCode = 4360;
                         ErrorDescription = "Error";
-                        JobState = 10;
+                        JobState = JobStateValue.Exception;
                         PercentComplete = 100;
-                        OperationalStatus = new List<ushort>() { 6, 17 };
+                        OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, OperationalStatusValue.Completed };
                         StatusDescriptions = new List<string>() { "Error", "Completed" };
                         break;
                 }
@@ -61,9 +61,9 @@ namespace Zenratec.Jalbedor.JobControl
                 // gives 0x1234.
                 ErrorCode = (ushort)(status >> 16);
                 ErrorDescription = criticalString;
-                JobState = 10;
+                JobState = JobStateValue.Exception;
                 PercentComplete = 100;
-                OperationalStatus = new List<ushort>() { 6, (ushort)ErrorCode };
+                OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, (ushort)ErrorCode };
                 StatusDescriptions = new List<string>() { "Error", ErrorDescription };
             }
         }

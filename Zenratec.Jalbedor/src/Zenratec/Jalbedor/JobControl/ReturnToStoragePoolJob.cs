@@ -25,9 +25,9 @@ namespace Zenratec.Jalbedor.JobControl
                 // reported as in progress.
                 var lunInfo = LorvitoClients.Get(nas).GetLunInfo(lunIndex);
                 {
-                    JobState = 4;
+                    JobState = JobStateValue.Running;
                     PercentComplete = 90;
-                    OperationalStatus = new List<ushort>() { 2, 11 };
+                    OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.InService };
                     StatusDescriptions = new List<string>() { "OK", "In Service" };
                 }
             }
@@ -35,11 +35,11 @@ namespace Zenratec.Jalbedor.JobControl
             {
                 // This exact client error is treated as "LUN no longer exists", which means
                 // success. Every other error is reported as a failure.
-                if ((int)ex.ErrorCode == 0x11000000)
+                if (ex.ErrorCode == Zenratec.Lorvito.Plugin.Proto.StatusCode.ErrorLunNotExist)
                 {
-                    JobState = 7;
+                    JobState = JobStateValue.Completed;
                     PercentComplete = 100;
-                    OperationalStatus = new List<ushort>() { 2, 17 };
+                    OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.Completed };
                     StatusDescriptions = new List<string>() { "OK", "Completed" };
                 }
                 else
@@ -50,9 +50,9 @@ namespace Zenratec.Jalbedor.JobControl
                     // The upper 16 bits of the status become ErrorCode, as in the other jobs.
                     ErrorCode = (ushort)(status >> 16);
                     ErrorDescription = criticalString;
-                    JobState = 10;
+                    JobState = JobStateValue.Exception;
                     PercentComplete = 100;
-                    OperationalStatus = new List<ushort>() { 6, (ushort)ErrorCode };
+                    OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, (ushort)ErrorCode };
                     StatusDescriptions = new List<string>() { "Error", ErrorDescription };
                 }
             }
