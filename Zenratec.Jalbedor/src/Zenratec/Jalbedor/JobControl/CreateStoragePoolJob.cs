@@ -55,11 +55,10 @@ namespace Zenratec.Jalbedor.JobControl
             {
                 LOG.Error(ex);
                 int status = (int)ex.ErrorCode;
-                string criticalString = string.Format("Failed to create a pool. (0x{0})", status.ToString("X8"));
                 // The error code is the upper 16 bits of the client status, following the same
                 // rule as the LUN jobs.
                 ErrorCode = (ushort)(status >> 16);
-                ErrorDescription = criticalString;
+                ErrorDescription = string.Format("Failed to create a pool. (0x{0})", status.ToString("X8"));
                 JobState = JobStateValue.Exception;
                 PercentComplete = 100;
                 OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, (ushort)ErrorCode };

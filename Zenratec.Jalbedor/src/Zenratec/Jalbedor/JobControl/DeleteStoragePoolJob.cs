@@ -50,11 +50,10 @@ namespace Zenratec.Jalbedor.JobControl
             {
                 LOG.Error(ex);
                 int status = (int)ex.ErrorCode;
-                string criticalString = string.Format("Failed to delete the pool({0}). (0x{1})", poolId, status.ToString("X8"));
                 // The upper 16 bits of the client status become ErrorCode, and the full value goes
                 // into the description.
                 ErrorCode = (ushort)(status >> 16);
-                ErrorDescription = criticalString;
+                ErrorDescription = string.Format("Failed to delete the pool({0}). (0x{1})", poolId, status.ToString("X8"));
                 JobState = JobStateValue.Exception;
                 PercentComplete = 100;
                 OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, (ushort)ErrorCode };

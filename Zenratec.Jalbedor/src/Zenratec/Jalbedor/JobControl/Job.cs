@@ -60,12 +60,11 @@ namespace Zenratec.Jalbedor.JobControl
             {
                 LOG.Error(ex);
                 int status = (int)ex.ErrorCode;
-                string criticalString = string.Format("Failed to create a LUN. (0x{0})", status.ToString("X8"));
                 // The upper 16 bits of the client error code become ErrorCode. For example,
                 // 0x11000000 gives 0x1100. The full value is kept in the description as eight hex
                 // digits.
                 ErrorCode = (ushort)(status >> 16);
-                ErrorDescription = criticalString;
+                ErrorDescription = string.Format("Failed to create a LUN. (0x{0})", status.ToString("X8"));
                 JobState = JobStateValue.Exception;
                 PercentComplete = 100;
                 // The second OperationalStatus entry is the derived error code rather than 17, so

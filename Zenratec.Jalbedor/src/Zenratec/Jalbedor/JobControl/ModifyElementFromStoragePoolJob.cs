@@ -33,7 +33,7 @@ namespace Zenratec.Jalbedor.JobControl
                         break;
                     case LunStatus.Types.Value.Processing:
                         JobState = JobStateValue.Running;
-                        // Unlike the create job, a progress of 1.0 is reported as 100 here, not 0.
+                        // Unlike the create job, a progress of 1.0 is reported as 100 here, not 99.
                         // A value above about 655 would wrap when cast to ushort.
                         PercentComplete = (ushort)(100 * lunInfo.CreationProgress);
                         OperationalStatus = new List<ushort>() { OperationalStatusValue.OK, OperationalStatusValue.InService };
@@ -56,11 +56,10 @@ namespace Zenratec.Jalbedor.JobControl
             {
                 LOG.Error(ex);
                 int status = (int)ex.ErrorCode;
-                string criticalString = string.Format("Failed to modify the LUN({0}). (0x{1})", lunIndex, status.ToString("X8"));
                 // The upper 16 bits of the client status become ErrorCode. For example, 0x12340005
                 // gives 0x1234.
                 ErrorCode = (ushort)(status >> 16);
-                ErrorDescription = criticalString;
+                ErrorDescription = string.Format("Failed to modify the LUN({0}). (0x{1})", lunIndex, status.ToString("X8"));
                 JobState = JobStateValue.Exception;
                 PercentComplete = 100;
                 OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, (ushort)ErrorCode };

@@ -46,10 +46,9 @@ namespace Zenratec.Jalbedor.JobControl
                 {
                     LOG.Error(ex);
                     int status = (int)ex.ErrorCode;
-                    string criticalString = string.Format("Failed to delete the LUN({0}). (0x{1})", lunIndex, status.ToString("X8"));
                     // The upper 16 bits of the status become ErrorCode, as in the other jobs.
                     ErrorCode = (ushort)(status >> 16);
-                    ErrorDescription = criticalString;
+                    ErrorDescription = string.Format("Failed to delete the LUN({0}). (0x{1})", lunIndex, status.ToString("X8"));
                     JobState = JobStateValue.Exception;
                     PercentComplete = 100;
                     OperationalStatus = new List<ushort>() { OperationalStatusValue.Error, (ushort)ErrorCode };
