@@ -28,7 +28,7 @@ namespace Zenratec.Jalbedor.BlockServices
             DataRedundancyMin = redundancy.Data;
 
             ElementName = "ConcreteStorageCapabilities";
-            ElementType = 5;
+            ElementType = ElementTypeValue.StoragePool;
 
             NoSinglePointOfFailure = true;
             NoSinglePointOfFailureDefault = true;

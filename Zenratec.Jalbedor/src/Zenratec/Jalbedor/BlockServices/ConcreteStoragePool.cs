@@ -40,11 +40,11 @@ namespace Zenratec.Jalbedor.BlockServices
             RemainingManagedSpace = pool.FreeSize;
 
             SpaceLimit = pool.Capacity;
-            SpaceLimitDetermination = 2;
+            SpaceLimitDetermination = SpaceLimitDeterminationValue.Allocated;
 
             TotalManagedSpace = pool.Capacity;
 
-            Usage = 2;
+            Usage = UsageValue.Unrestricted;
         }
 
         // static Is
@@ -93,13 +93,13 @@ namespace Zenratec.Jalbedor.BlockServices
             switch (pool.Status)
             {
                 case PoolStatus.Types.Value.Ready:
-                    return 2; // OK
+                    return OperationalStatusValue.OK;
                 case PoolStatus.Types.Value.Warning:
-                    return 3; // degraded
+                    return OperationalStatusValue.Degraded;
                 case PoolStatus.Types.Value.Offline:
-                    return 7; // non-recoverable error
+                    return OperationalStatusValue.NonRecoverableError;
                 default:
-                    return 0; // unknown
+                    return OperationalStatusValue.Unknown;
             }
         }
     }

@@ -33,7 +33,7 @@ namespace Zenratec.Jalbedor.BlockServices
             PackageRedundancyMax = redundancy.Package;
             PackageRedundancyMin = redundancy.Package;
 
-            ThinProvisionedPoolType = 7;
+            ThinProvisionedPoolType = ThinProvisionedPoolTypeValue.ThinlyProvisionedAllocatedStoragePool;
         }
 
         // static Is

@@ -28,7 +28,7 @@ namespace Zenratec.Jalbedor.BlockServices {
 		}
 
 		public StorageVolume(NasInfo nas, LunInfo lun) : this(nas, lun.Index) {
-			Access = 3; // Readable and Writeable
+			Access = AccessValue.ReadWriteSupported;
 			BlockSize = lun.BlockSize;
 			Caption = ClassName;
 			// Capacity is divided by block size, so a capacity of 1048576 with 512-byte blocks
@@ -42,18 +42,18 @@ namespace Zenratec.Jalbedor.BlockServices {
 				"SNIA:Allocated",
 			};
 			ExtentStatus = new List<ushort>() {
-				2,
+				ExtentStatusValue.None,
 			};
 			IsBasedOnUnderlyingRedundancy = true;
 			Name = lun.Naa;
-			NameFormat = 9; // NAA
-			NameNamespace = 1;
+			NameFormat = NameFormatValue.NAA;
+			NameNamespace = NameNamespaceValue.Other;
 			NoSinglePointOfFailure = true;
 			NumberOfBlocks = lun.Capacity / BlockSize;
 			OperationalStatus = new List<ushort>() {
 				GetOperationalStatus(lun),
 			};
-			PackageRedundancy = ( ushort ) 2;
+			PackageRedundancy = 2;
 			Primordial = false;
 			ThinlyProvisioned = ( lun.AllocationMethod == AllocationMethod.Types.Value.Thin );
 		}
@@ -85,10 +85,10 @@ namespace Zenratec.Jalbedor.BlockServices {
 		private ushort GetOperationalStatus(LunInfo lun) {
 			// A LUN in error is reported as Non-Recoverable Error (7); every other status maps to OK.
 			if (lun.Status == LunStatus.Types.Value.Error) {
-				return 7;
+				return OperationalStatusValue.NonRecoverableError;
 			}
 
-			return 2; // OK
+			return OperationalStatusValue.OK;
 		}
 	}
 }
