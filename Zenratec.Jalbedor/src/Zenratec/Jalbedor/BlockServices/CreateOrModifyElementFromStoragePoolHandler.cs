@@ -23,7 +23,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // differentiate whether "InPool" or "TheElement" is provided in input
             if (input.ContainsKey("InPool") && input.ContainsKey("TheElement"))
             {
-                throw new ProviderException("'InPool' and 'TheElement' should be mutually exclusive.", 4);
+                throw new ProviderException("'InPool' and 'TheElement' should be mutually exclusive.", CimStatus.InvalidParameter);
             }
 
             // if "InPool" is provided, invoke LORVITO to create logical unit
@@ -38,13 +38,11 @@ namespace Zenratec.Jalbedor.BlockServices
                 return ModifyLun(input, output);
             }
 
-            throw new ProviderException("Either 'InPool' or 'TheElement' must be provided.", 4);
+            throw new ProviderException("Either 'InPool' or 'TheElement' must be provided.", CimStatus.InvalidParameter);
         }
 
         private int CreateLun(IDictionary<string, CimData> input, IDictionary<string, CimData> output)
         {
-            int retval;
-
             // prepare input data
             string                  lunName         = (string)input["ElementName"];
             // The size is given in bytes and turned into GiB: 10737418240 bytes is 10 GiB.
@@ -61,18 +59,15 @@ namespace Zenratec.Jalbedor.BlockServices
             uint	                lunId           = client.CreateLun(lunName, (uint)capacityGiB, isThinProvision, poolId);
 
             // prepare output data
-            output["Job"]                           = (CimData)new CreateElementFromStoragePoolJob(nas, lunId).GetObjectPath();
+            output["Job"]                           = new CreateElementFromStoragePoolJob(nas, lunId).GetObjectPath();
             // The volume path is built from the returned LUN id before the job finishes.
-            output["TheElement"]                    = (CimData)new StorageVolume(nas, lunId).GetObjectPath();
-            retval                                  = 4096; // Method Parameters Checked - Job Started
+            output["TheElement"]                    = new StorageVolume(nas, lunId).GetObjectPath();
 
-            return retval;
+            return 4096; // Method Parameters Checked - Job Started
         }
 
         private int ModifyLun(IDictionary<string, CimData> input, IDictionary<string, CimData> output)
         {
-            int retval;
-
             // prepare input data
             CimObjectPath           volumePath      = (CimObjectPath)input["TheElement"];
             StorageVolume.ParseDeviceID(in volumePath, out string serialNumber, out uint lunId);
@@ -85,11 +80,10 @@ namespace Zenratec.Jalbedor.BlockServices
             client.EditLunCapacity(lunId, (uint)capacityGiB);
 
             // prepare output data
-            output["Job"]                           = (CimData)new ModifyElementFromStoragePoolJob(nas, lunId).GetObjectPath();
-            output["TheElement"]                    = (CimData)new StorageVolume(nas, lunId).GetObjectPath();
-            retval                                  = 4096; // Method Parameters Checked - Job Started
+            output["Job"]                           = new ModifyElementFromStoragePoolJob(nas, lunId).GetObjectPath();
+            output["TheElement"]                    = new StorageVolume(nas, lunId).GetObjectPath();
 
-            return retval;
+            return 4096; // Method Parameters Checked - Job Started
         }
                 
         /// <summary>
@@ -107,7 +101,7 @@ namespace Zenratec.Jalbedor.BlockServices
                     return true;
 
                 default:
-                    throw new ProviderException("Unrecognized ElementType: " + elementType, 4);
+                    throw new ProviderException("Unrecognized ElementType: " + elementType, CimStatus.InvalidParameter);
             }
         }
     }

@@ -29,10 +29,10 @@ namespace Zenratec.Jalbedor.BlockServices
             string jobId = client.CreatePool(poolName, disks);
 
             // prepare output data
-            output["Job"] = (CimData)new CreateStoragePoolJob(nas, jobId).GetObjectPath();
+            output["Job"] = new CreateStoragePoolJob(nas, jobId).GetObjectPath();
 
             // the reference to the pool being created            
-            output["Pool"] = (CimData)new ConcreteStoragePool(nas, jobId).GetObjectPath();
+            output["Pool"] = new ConcreteStoragePool(nas, jobId).GetObjectPath();
 
             return 4096; // Method Parameters Checked - Job Started
         }

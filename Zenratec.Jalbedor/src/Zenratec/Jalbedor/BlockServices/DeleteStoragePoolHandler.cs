@@ -29,7 +29,7 @@ namespace Zenratec.Jalbedor.BlockServices
             client.DeletePool(poolId);
 
             // prepare output data
-            output["Job"] = (CimData)new DeleteStoragePoolJob(nas, poolId).GetObjectPath();
+            output["Job"] = new DeleteStoragePoolJob(nas, poolId).GetObjectPath();
 
             return 4096; // Method Parameters Checked - Job Started
         }

@@ -45,7 +45,7 @@ namespace Zenratec.Jalbedor.BlockServices
             // The parsed type is not used; every capabilities instance yields the same per-NAS
             // default setting.
             nas = NasUtil.GetNasInfo(nasSerial);
-            output["NewSetting"] = (CimData)new PrimordialStorageSetting(nas).GetObjectPath();            
+            output["NewSetting"] = new PrimordialStorageSetting(nas).GetObjectPath();            
             return 0; // Completed
         }
     }

@@ -27,7 +27,7 @@ namespace Zenratec.Jalbedor.BlockServices
             client.DeleteLun(lunId);
 
             // prepare output data
-            output["Job"] = (CimData)new ReturnToStoragePoolJob(nas, lunId).GetObjectPath();
+            output["Job"] = new ReturnToStoragePoolJob(nas, lunId).GetObjectPath();
 
             return 4096; // Method Parameters Checked - Job Started
         }
