@@ -74,12 +74,12 @@ namespace Zenratec.Jalbedor.BlockServices
                 var pools = client.GetPoolList();
                 foreach (var pool in pools)
                 {
-                    var diskArray = new Redundancy(pool);
+                    var redundancy = new Redundancy(pool);
                     // Several pools can share one tag, so one setting may return many
                     // capabilities.
-                    if (diskArray.Tag.Equals(raidCfgTag))
+                    if (redundancy.Tag.Equals(raidCfgTag))
                     {
-                        var capability = new ConcreteStorageCapabilities(nas, pool.Id, diskArray);
+                        var capability = new ConcreteStorageCapabilities(nas, pool.Id, redundancy);
                         retval.Add(capability.GetInstance());
                     }
                 }
