@@ -77,9 +77,8 @@ namespace Zenratec.Jalbedor.BlockServices
                     // carries capacity figures, unlike the one built in EnumInstances.
                     DiskCapacityInfo diskCapacityInfo = new DiskCapacityInfo(LorvitoClients.Get(nas).GetEnclosureInfo());
 
-                    PrimordialStoragePool.Type primordialStoragePoolType = PrimordialStoragePool.Type.Data;
                     list.Add(new PrimordialStoragePool(
-                        primordialStoragePoolType, nas, diskCapacityInfo).GetInstance());
+                        PrimordialStoragePool.Type.Data, nas, diskCapacityInfo).GetInstance());
                 }
             }
 
