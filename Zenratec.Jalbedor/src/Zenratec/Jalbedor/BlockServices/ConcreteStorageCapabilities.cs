@@ -64,9 +64,9 @@ namespace Zenratec.Jalbedor.BlockServices
 
             // Both groups are greedy, so with extra colons the last colon splits them: "A:B:C"
             // gives serial "A:B" and pool "C".
-            var valid = "ZENRATEC:BlockServices\\.ConcreteStorageCapabilities:(.+):(.+)";
+            var pattern = "ZENRATEC:BlockServices\\.ConcreteStorageCapabilities:(.+):(.+)";
 
-            var match = Regex.Match(instanceID, valid);
+            var match = Regex.Match(instanceID, pattern);
 
             if (!match.Success)
             {

@@ -72,9 +72,9 @@ namespace Zenratec.Jalbedor.BlockServices
 
             // Greedy groups split at the last colon, so a serial number that contains a colon
             // still parses.
-            var valid = "ZENRATEC:BlockServices\\.ConcreteStoragePool:(.+):(.+)";
+            var pattern = "ZENRATEC:BlockServices\\.ConcreteStoragePool:(.+):(.+)";
 
-            var match = Regex.Match(instanceID, valid);
+            var match = Regex.Match(instanceID, pattern);
 
             if (!match.Success)
             {

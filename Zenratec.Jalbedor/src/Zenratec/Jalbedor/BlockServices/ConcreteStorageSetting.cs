@@ -59,9 +59,9 @@ namespace Zenratec.Jalbedor.BlockServices
         {
             var instanceID = (string)objectPath["InstanceID"];
 
-            var valid = "ZENRATEC:BlockServices\\.ConcreteStorageSetting:(.+):(.+)";
+            var pattern = "ZENRATEC:BlockServices\\.ConcreteStorageSetting:(.+):(.+)";
 
-            var match = Regex.Match(instanceID, valid);
+            var match = Regex.Match(instanceID, pattern);
 
             if (!match.Success)
             {
