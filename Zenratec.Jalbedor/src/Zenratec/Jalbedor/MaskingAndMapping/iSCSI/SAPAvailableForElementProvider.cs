@@ -68,13 +68,10 @@ namespace Zenratec.Jalbedor.MaskingAndMapping.iSCSI
 					// controller for that IQN is returned, as EnumInstances pairs them.
 					if(tInfo.Iqn.Values.Contains(targetIqn))
 					{
-						foreach(var iqnEntry in tInfo.Iqn.Where(entry => entry.Value == targetIqn))
-						{
-							var protocolController = new SCSIProtocolController( nas, 
-																				iqnEntry.Value,
-																			    initiatorIqn );
-							instances.Add(protocolController.GetInstance());
-						}
+						var protocolController = new SCSIProtocolController( nas, 
+																			targetIqn,
+																		    initiatorIqn );
+						instances.Add(protocolController.GetInstance());
 					}
 				}
 			}
